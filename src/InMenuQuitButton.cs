@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class InMenuQuitButton : MonoBehaviour
+{
+    public void InMenuQuitGame()
+    {
+        PlayerPrefs.SetInt("High Score:  ", HighScoreManager.highscore);
+        PlayerPrefs.Save();
+        Application.Quit();
+    }
+}

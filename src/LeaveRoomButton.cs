@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public class LeaveRoomButton : MonoBehaviour
+{
+    private NetworkManager networkManager;
+    void Start()
+    {
+        networkManager = NetworkManager.singleton;
+    }
+}

@@ -1,0 +1,212 @@
+using UnityEngine;
+using Photon.Pun;
+
+public partial class MarbleMat_multi : MonoBehaviourPun
+{
+
+    /// <summary>
+    /// Applies the "Rattle" look and physics to index 1 of the "Player"-tagged objects; sent by the
+    /// matching Collect95 on the other client so both sides show the same marble.
+    /// </summary>
+    [PunRPC]
+    public void RpcCollect95()
+    {
+        // Re-fetched on every call, because the PhotonView and the set of tagged players can
+        // change between calls.
+        PV = GetComponent<PhotonView>();
+        // Needs at least two tagged players, or index 1 throws. The order comes from
+        // FindGameObjectsWithTag, so index 0 and index 1 only line up with the local and remote
+        // marble if that order holds.
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Rattle", typeof(Material)) as Material;
+        // sharedMaterial is one asset that every collider using "Bouncing" holds in common.
+        // Setting friction and bounciness below changes it for all of them, including the other
+        // marble, so the last Collect or Rpc call to run decides the values both marbles get.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 1f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.75f;
+    }
+
+    private int highlights = 100;
+
+    /// <summary>
+    /// Local side of a marble pick: styles index 0, clears highlight 95, then tells the other
+    /// clients to run RpcCollect96 on their index 1.
+    /// </summary>
+    public void Collect96()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Nicey", typeof(Material)) as Material;
+        // Same shared "Bouncing" asset as the RPC handlers use, so these friction values also
+        // reach the other marble until a later call overwrites them.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.9f;
+        Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.7f;
+        // Each CollectN clears highlight N-1, so Collect96 clears 95 and Collect100 clears 99.
+        DeHighlight(95);
+        // Sent only to the other clients, so the sender styles its own copy here and does not
+        // apply it twice.
+        PV.RPC("RpcCollect96", RpcTarget.Others);
+    }
+
+    /// <summary>
+    /// Remote copy of Collect96 with the same values, applied to index 1 instead of index 0.
+    /// </summary>
+    [PunRPC]
+    public void RpcCollect96()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Nicey", typeof(Material)) as Material;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.7f;
+    }
+
+    /// <summary>
+    /// Same steps as Collect96 with the "Drago" look and its own physics values.
+    /// </summary>
+    public void Collect97()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Drago", typeof(Material)) as Material;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
+        Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[0].GetComponent<Rigidbody>().drag = 1f;
+        Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.8f;
+        DeHighlight(96);
+        PV.RPC("RpcCollect97", RpcTarget.Others);
+    }
+    [PunRPC]
+    public void RpcCollect97()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Drago", typeof(Material)) as Material;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 1f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.8f;
+    }
+
+    /// <summary>
+    /// Same steps as Collect96 with the "Splotcha" look and its own physics values.
+    /// </summary>
+    public void Collect98()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Splotcha", typeof(Material)) as Material;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
+        Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[0].GetComponent<Rigidbody>().drag = 1f;
+        Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.8f;
+        DeHighlight(97);
+        PV.RPC("RpcCollect98", RpcTarget.Others);
+    }
+    [PunRPC]
+    public void RpcCollect98()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Splotcha", typeof(Material)) as Material;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 1f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.8f;
+    }
+
+    /// <summary>
+    /// Same steps as Collect96 with the "BlackPearl" look, and mass raised to 1.0.
+    /// </summary>
+    public void Collect99()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackPearl", typeof(Material)) as Material;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[0].GetComponent<Rigidbody>().mass = 1.0f;
+        Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.9f;
+        DeHighlight(98);
+        PV.RPC("RpcCollect99", RpcTarget.Others);
+    }
+    [PunRPC]
+    public void RpcCollect99()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackPearl", typeof(Material)) as Material;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 1.0f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.9f;
+    }
+
+    /// <summary>
+    /// Same steps as Collect96 with the "Genesis" look, and clears highlight 99.
+    /// </summary>
+    public void Collect100()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Genesis", typeof(Material)) as Material;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
+        DeHighlight(99);
+        PV.RPC("RpcCollect100", RpcTarget.Others);
+    }
+    [PunRPC]
+    public void RpcCollect100()
+    {
+        PV = GetComponent<PhotonView>();
+        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Genesis", typeof(Material)) as Material;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
+        Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
+        Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
+        Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.75f;
+    }
+
+}

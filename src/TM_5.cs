@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public class TM_5 : NetworkBehaviour
+{
+    public GameObject TargetMarble_5;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    void UNetVersion()
+    {
+
+    }
+ 
+
+    /// <summary>
+    /// Returning false tells UNET nothing was written, and OnDeserialize reads nothing, so no state
+    /// is synced.
+    /// </summary>
+    public override bool OnSerialize(NetworkWriter writer, bool forceAll)
+    {
+        return default;
+    }
+
+    public override void OnDeserialize(NetworkReader reader, bool initialState)
+    {
+    }
+}
