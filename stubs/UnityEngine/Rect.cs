@@ -1,0 +1,54 @@
+// Stand-in for UnityEngine's Rect: a screen rectangle from its corner (x, y), width and height.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    public partial struct Rect
+    {
+        public float x;
+        public float y;
+        public float width;
+        public float height;
+
+        public Rect(float x, float y, float width, float height)
+        {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+
+        public float xMin
+        {
+            get { return Math.Min(x, x + width); }
+        }
+
+        public float xMax
+        {
+            get { return Math.Max(x, x + width); }
+        }
+
+        public float yMin
+        {
+            get { return Math.Min(y, y + height); }
+        }
+
+        public float yMax
+        {
+            get { return Math.Max(y, y + height); }
+        }
+
+        // True when the point lies inside: the lower edges count, the upper ones do not.
+        public bool Contains(Vector2 point)
+        {
+            return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
+        }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})",
+                x, y, width, height);
+        }
+    }
+}
