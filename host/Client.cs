@@ -1,0 +1,196 @@
+// A phone inside its own load context: runs its frames and carries out the host's commands on its scene.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public sealed class Client
+    {
+        readonly string name;
+        readonly Action<string> output;
+        string lastLine;
+
+        public Client(string name, string dataDir, string startScene, Action<string> output)
+        {
+            this.name = name;
+            this.output = output;
+            Directory.CreateDirectory(dataDir);
+            Application.persistentDataPath = dataDir;
+            Engine.BuildScenes = Scenes.Names;
+            Engine.SceneBuilder = Scenes.Build;
+            Engine.Log += Print;
+            Engine.SceneLoaded += scene => Print("scene " + scene);
+            Scenes.RegisterPrefabs();
+            Engine.LoadNow(startScene ?? Scenes.Names[0]);
+            Frame();
+        }
+
+        /// <summary>Prints a line as this phone's; a line that repeats frame after frame prints once until another comes.</summary>
+        void Print(string line)
+        {
+            if (line == lastLine)
+            {
+                return;
+            }
+            lastLine = line;
+            output(name + ": " + line);
+        }
+
+        public void Frame()
+        {
+            if (Engine.QuitRequested)
+            {
+                return;
+            }
+            Engine.Frame();
+            Input.AfterFrame();
+        }
+
+        /// <summary>Carries out one command; false when it is not understood.</summary>
+        public bool Command(string line)
+        {
+            string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            try
+            {
+                switch (w[0])
+                {
+                    case "click":
+                        Click(Find(w[1]), w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
+                        return true;
+                    case "touch":
+                        Input.SetTouch(new Vector2(Number(w[1]), Number(w[2])), (TouchPhase)Enum.Parse(typeof(TouchPhase), w[3], true));
+                        return true;
+                    case "gui":
+                        GUI.Click(Number(w[1]), Number(w[2]));
+                        return true;
+                    case "show":
+                        Show(w.Length > 1 ? w[1] : null);
+                        return true;
+                    case "quit":
+                        Application.Quit();
+                        Print("quit");
+                        return true;
+                }
+                Print("unknown command: " + line);
+            }
+            catch (HostError e)
+            {
+                Print(e.Message);
+            }
+            catch (IndexOutOfRangeException)
+            {
+                Print("missing arguments: " + line);
+            }
+            catch (FormatException)
+            {
+                Print("bad number: " + line);
+            }
+            catch (ArgumentException e)
+            {
+                Print(e.Message);
+            }
+            return false;
+        }
+
+        internal static float Number(string s)
+        {
+            return float.Parse(s, CultureInfo.InvariantCulture);
+        }
+
+        internal static GameObject Find(string objectName)
+        {
+            GameObject go = Engine.SceneObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == objectName);
+            if (go == null)
+            {
+                throw new HostError("no active object " + objectName);
+            }
+            return go;
+        }
+
+        /// <summary>What a UI control calls: a public method (or settable property) of a component on the named object.</summary>
+        static void Click(GameObject go, string target, string arg)
+        {
+            int dot = target.LastIndexOf('.');
+            if (dot < 0)
+            {
+                throw new HostError("click wants COMPONENT.METHOD");
+            }
+            string typeName = target.Substring(0, dot), member = target.Substring(dot + 1);
+            Component c = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == typeName);
+            if (c == null)
+            {
+                throw new HostError(go.name + " has no " + typeName);
+            }
+            MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == member && x.GetParameters().Length == (arg == null ? 0 : 1));
+            PropertyInfo p = c.GetType().GetProperty(member);
+            FieldInfo f = c.GetType().GetField(member);
+            Type argType = m != null ? (arg == null ? null : m.GetParameters()[0].ParameterType) : p != null ? p.PropertyType : f?.FieldType;
+            if (m == null && (arg == null || p == null && f == null))
+            {
+                throw new HostError(typeName + " has no public " + member + (arg == null ? "()" : "(ARG)"));
+            }
+            object value = arg == null ? null : Convert.ChangeType(arg, argType, CultureInfo.InvariantCulture);
+            try
+            {
+                if (m != null)
+                {
+                    m.Invoke(c, arg == null ? null : new[] { value });
+                }
+                else if (p != null)
+                {
+                    p.SetValue(c, value);
+                }
+                else
+                {
+                    f.SetValue(c, value);
+                }
+            }
+            catch (TargetInvocationException e)
+            {
+                Engine.LogException(e.InnerException);
+            }
+        }
+
+        void Show(string objectName)
+        {
+            List<GameObject> list = objectName == null
+                ? Engine.SceneObjects().Where(g => g.activeInHierarchy).ToList()
+                : Engine.SceneObjects().Where(g => g.name == objectName).ToList();
+            if (list.Count == 0)
+            {
+                throw new HostError("no object " + objectName);
+            }
+            StringBuilder sb = new StringBuilder();
+            foreach (GameObject go in list)
+            {
+                sb.Append(Describe.Object(go));
+            }
+            if (objectName == null)
+            {
+                foreach (string g in GUI.LastFrame)
+                {
+                    sb.Append("GUI ").Append(g).Append('\n');
+                }
+            }
+            foreach (string l in sb.ToString().TrimEnd('\n').Split('\n'))
+            {
+                output(name + ": " + l);
+            }
+            lastLine = null;
+        }
+    }
+
+    sealed class HostError : Exception
+    {
+        public HostError(string message) : base(message)
+        {
+        }
+    }
+}

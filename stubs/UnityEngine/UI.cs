@@ -1,0 +1,94 @@
+// Stand-in for UnityEngine.UI: Text, Image, RawImage, Button, Slider and InputField, keeping what they show.
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class Graphic : MonoBehaviour
+    {
+        public Color color = Color.white;
+        public Material material;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1f;
+    }
+
+    public class RawImage : Graphic
+    {
+        public Texture texture;
+    }
+
+    public class Selectable : MonoBehaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
+    }
+
+    public class Slider : Selectable
+    {
+        public class SliderEvent : UnityEvent<float>
+        {
+        }
+
+        float current;
+        public float minValue;
+        public float maxValue = 1f;
+        public SliderEvent onValueChanged = new SliderEvent();
+
+        /// <summary>A changed value is clamped to the range and calls the listeners, as dragging the handle does.</summary>
+        public float value
+        {
+            get { return current; }
+            set
+            {
+                float v = Mathf.Clamp(value, minValue, maxValue);
+                if (v != current)
+                {
+                    current = v;
+                    onValueChanged.Invoke(v);
+                }
+            }
+        }
+    }
+
+    public class InputField : Selectable
+    {
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        string current = "";
+        public OnChangeEvent onValueChanged = new OnChangeEvent();
+        public OnChangeEvent onEndEdit = new OnChangeEvent();
+
+        public string text
+        {
+            get { return current; }
+            set
+            {
+                string v = value ?? "";
+                if (v != current)
+                {
+                    current = v;
+                    onValueChanged.Invoke(v);
+                }
+            }
+        }
+    }
+}

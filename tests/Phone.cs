@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Host;
+
+namespace Tests
+{
+    /// <summary>Drives the host as a player types at it: commands in, printed lines out.</summary>
+    sealed class Play : IDisposable
+    {
+        public readonly string Data = Path.Combine(Path.GetTempPath(), "marbles-test-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> lines = new List<string>();
+        Session session;
+
+        public Play(string scene = null)
+        {
+            Start(scene);
+        }
+
+        /// <summary>Starts the host again on the same data folders, as a player starting the game again.</summary>
+        public void Start(string scene = null)
+        {
+            session?.Dispose();
+            session = new Session(Data, scene, line => { lock (lines) { lines.Add(line); } });
+        }
+
+        /// <summary>Runs the commands and gives what they printed.</summary>
+        public List<string> Do(params string[] commands)
+        {
+            int from = lines.Count;
+            foreach (string c in commands)
+            {
+                session.Run(c);
+            }
+            return lines.Skip(from).ToList();
+        }
+
+        /// <summary>What `show OBJECT` prints, as one string.</summary>
+        public string Show(string name)
+        {
+            return string.Join("\n", Do("show " + name));
+        }
+
+        public bool Active(string name, string phone = "A")
+        {
+            return Show(name).StartsWith(phone + ": " + name + " active");
+        }
+
+        public List<string> All
+        {
+            get { return lines; }
+        }
+
+        public string File(string phone, string name)
+        {
+            string path = Path.Combine(Data, phone, name);
+            return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
+        }
+
+        public void Dispose()
+        {
+            session.Dispose();
+            try
+            {
+                Directory.Delete(Data, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
