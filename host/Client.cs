@@ -29,7 +29,6 @@ namespace Host
             Engine.SceneLoaded += scene => Print("scene " + scene);
             Scenes.RegisterPrefabs();
             Engine.LoadNow(startScene ?? Scenes.Names[0]);
-            Frame();
         }
 
         /// <summary>Prints a line as this phone's; a line that repeats frame after frame prints once until another comes.</summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
 using Host;
 
 namespace Tests
@@ -56,6 +58,38 @@ namespace Tests
         {
             string path = Path.Combine(Data, phone, name);
             return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
+        }
+
+        /// <summary>A type of the current phone's own copy of the game or the engine.</summary>
+        public Type Type(string assembly, string name)
+        {
+            return AssemblyLoadContext.GetLoadContext(session.Current.Client.GetType().Assembly).Assemblies
+                .First(a => a.GetName().Name == assembly).GetType(name, true);
+        }
+
+        /// <summary>A component of a scene object on the current phone, as the game's own code would reach it.</summary>
+        public object Component(string objectName, string type)
+        {
+            object go = Type("UnityEngine", "UnityEngine.GameObject").GetMethod("Find").Invoke(null, new object[] { objectName });
+            return go.GetType().GetMethod("GetComponent", new[] { typeof(Type) }).Invoke(go, new object[] { Type("Marbles", type) });
+        }
+
+        /// <summary>A test's own call of IAPManager.ProcessPurchase, as the store calls it when a purchase completes.</summary>
+        public void CompletePurchase(string productId)
+        {
+            Type productType = Type("UnityEngine", "UnityEngine.Purchasing.ProductType");
+            object definition = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.ProductDefinition"),
+                productId, Enum.Parse(productType, "NonConsumable"));
+            object product = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.Product"), definition);
+            object args = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.PurchaseEventArgs"), product);
+            object iap = Component("IAPcheck", "IAPManager");
+            iap.GetType().GetMethod("ProcessPurchase").Invoke(iap, new[] { args });
+        }
+
+        public void WriteFile(string phone, string name, string text)
+        {
+            Directory.CreateDirectory(Path.Combine(Data, phone));
+            System.IO.File.WriteAllText(Path.Combine(Data, phone, name), text);
         }
 
         public void Dispose()

@@ -1,5 +1,6 @@
 // Stand-in for the engine's assets: materials, shaders, textures, sprites, physic materials, audio clips and the audio mixer.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -88,6 +89,11 @@ namespace UnityEngine.Audio
         public bool GetFloat(string name, out float value)
         {
             return exposed.TryGetValue(name, out value);
+        }
+
+        public override string ToString()
+        {
+            return name + " " + string.Join(" ", exposed.Select(p => p.Key + "=" + p.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
     }
 }

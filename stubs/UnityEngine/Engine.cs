@@ -674,7 +674,7 @@ namespace UnityEngine.StandIn
             Activate(objects.Skip(first).Where(g => g.transform.parentValue == null).ToList());
         }
 
-        /// <summary>Application.Quit: OnApplicationQuit on every running script, then PlayerPrefs are saved.</summary>
+        /// <summary>Application.Quit: OnApplicationQuit on every running script, the scene torn down, then PlayerPrefs saved.</summary>
         internal static void Quit()
         {
             if (QuitRequested)
@@ -685,6 +685,10 @@ namespace UnityEngine.StandIn
             foreach (MonoBehaviour mb in RunningScripts())
             {
                 Send(mb, "OnApplicationQuit");
+            }
+            foreach (GameObject go in objects.Where(g => !g.destroyed && !g.isPrefab && g.transform.parentValue == null).ToList())
+            {
+                DestroyNow(go);
             }
             PlayerPrefs.Save();
         }
