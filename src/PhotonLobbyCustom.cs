@@ -36,7 +36,7 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
     public static string roomtype;
     public GameObject privatelobby;
 
-    LoadBalancingClient client;
+    LoadBalancingClient client = PhotonNetwork.NetworkingClient;
     private void Awake()
     {
         // Keeps the last created instance as the shared lobby reference.
