@@ -53,9 +53,10 @@ namespace UnityEngine.StandIn
             objects.Add(go);
         }
 
-        public static IEnumerable<GameObject> SceneObjects()
+        /// <summary>The scene objects in creation order (prefab templates and destroyed objects are not among them).</summary>
+        public static IReadOnlyList<GameObject> SceneObjects()
         {
-            return objects.Where(g => !g.destroyed && !g.isPrefab).ToList();
+            return objects;
         }
 
         internal static bool PathMatches(GameObject go, string path)
@@ -83,6 +84,7 @@ namespace UnityEngine.StandIn
         static void MarkPrefab(GameObject go)
         {
             go.isPrefab = true;
+            objects.Remove(go);
             foreach (Transform child in go.transform.children)
             {
                 MarkPrefab(child.gameObject);
@@ -198,8 +200,7 @@ namespace UnityEngine.StandIn
 
         static IEnumerable<MonoBehaviour> RunningScripts()
         {
-            return objects.Where(g => !g.destroyed && !g.isPrefab && g.activeInHierarchy)
-                .SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
         }
 
         static void Wake(MonoBehaviour mb)
@@ -236,7 +237,7 @@ namespace UnityEngine.StandIn
             }
             foreach (MonoBehaviour mb in Scripts(go))
             {
-                if (mb.destroyed || mb.gameObject.activeSelf == false && mb.gameObject != go)
+                if (mb.destroyed || !ActiveUpTo(mb.gameObject, go))
                 {
                     continue;
                 }
@@ -253,6 +254,19 @@ namespace UnityEngine.StandIn
                     Wake(mb);
                 }
             }
+        }
+
+        /// <summary>Whether an object and its parents up to (not including) an ancestor are all active themselves.</summary>
+        static bool ActiveUpTo(GameObject go, GameObject ancestor)
+        {
+            for (Transform t = go.transform; t != null && t.gameObject != ancestor; t = t.parent)
+            {
+                if (!t.gameObject.activeSelf)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         internal static void EnabledChanged(Behaviour b)
@@ -654,7 +668,7 @@ namespace UnityEngine.StandIn
         /// <summary>Builds a scene in place of the current one (the scene objects marked DontDestroyOnLoad stay).</summary>
         public static void LoadNow(string scene)
         {
-            foreach (GameObject go in objects.Where(g => !g.destroyed && !g.isPrefab && g.transform.parentValue == null && !g.dontDestroyOnLoad).ToList())
+            foreach (GameObject go in objects.Where(g => g.transform.parentValue == null && !g.dontDestroyOnLoad).ToList())
             {
                 DestroyNow(go);
             }
@@ -686,7 +700,7 @@ namespace UnityEngine.StandIn
             {
                 Send(mb, "OnApplicationQuit");
             }
-            foreach (GameObject go in objects.Where(g => !g.destroyed && !g.isPrefab && g.transform.parentValue == null).ToList())
+            foreach (GameObject go in objects.Where(g => g.transform.parentValue == null).ToList())
             {
                 DestroyNow(go);
             }
