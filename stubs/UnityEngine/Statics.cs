@@ -165,9 +165,11 @@ namespace UnityEngine
             return o;
         }
 
+        /// <summary>A component type gives that component of the prefab's root.</summary>
         public static T Load<T>(string path) where T : Object
         {
-            return Load(path) as T;
+            Object o = Load(path);
+            return o is GameObject go && typeof(Component).IsAssignableFrom(typeof(T)) ? go.GetComponent<T>() : o as T;
         }
 
         public static Object Load(string path, Type type)

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
+using Host;
+using Xunit;
+
+namespace Tests
+{
+    public class OlderPartsTests
+    {
+        // The sign-in menu's GUI: the label, then the second of the three mode buttons, then the third.
+        const string SignIn = "gui 540 1330", SinglePlayer = "gui 540 1530", MainAgain = "gui 540 1150";
+
+        [Fact]
+        public void G1_SignInMenuSignsInAndStartsSinglePlayer()
+        {
+            using (Play p = new Play("Main"))
+            {
+                Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"\"", p.Do("show"));
+                p.Do(SignIn, "wait 0.1");
+                Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"We're signed in! Welcome " + Environment.UserName + "\"", p.Do("show"));
+                Assert.Contains("A: scene SinglePlayerScene", p.Do(SinglePlayer, "wait 0.1"));
+            }
+        }
+
+        [Fact]
+        public void G2_UNetPartsAndCodeMonkeyAssets()
+        {
+            using (Play p = new Play("Main"))
+            {
+                File.WriteAllText(Path.Combine(p.Data, "A", "PlayerPrefs.txt"), "string\tRoomName\tMy Room\n");
+                p.Start("Main");
+                Assert.Contains("text=\"My Room\"", p.Show("stat"));
+                Assert.Contains("A:   NetworkMatch", p.Show("NetworkManager"));
+                Assert.True(p.Active("LeaveRoomButton"));
+
+                // Nothing in the game reads Assets.i yet: read it as a script would, twice.
+                PropertyInfo i = Type(p, "Marbles", "CodeMonkey.Assets").GetProperty("i");
+                Assert.Same(i.GetValue(null), i.GetValue(null));
+                string assets = p.Show("CodeMonkeyAssets(Clone)");
+                Assert.Contains("s_White=White m_White=White", assets);
+                Assert.Single(assets.Split('\n'), l => l.StartsWith("A: CodeMonkeyAssets(Clone)"));
+            }
+        }
+
+        [Fact]
+        public void SignInStatusFollowsTheUser()
+        {
+            using (Play p = new Play("Main"))
+            {
+                Func<int> buttons = () => p.Do("show").Count(l => l.StartsWith("A: GUI Button"));
+                Assert.Equal(4, buttons());
+                p.Do(SignIn, "wait 0.1");
+                Assert.Equal(5, buttons());
+                p.Do(SignIn, "wait 0.1");
+                Assert.Contains("mStatusText=\"You're already singned in.\"", p.Show("MainMenuScript_for_multiplayer"));
+            }
+        }
+
+        [Fact]
+        public void HostGameShowsNoUnsavedRoomAndStartsTheMatchmakerOnce()
+        {
+            using (Play p = new Play("Main"))
+            {
+                Assert.Contains("text=\"\"", p.Show("stat"));
+                Assert.Contains("A: scene Main", p.Do(MainAgain, "wait 0.1"));
+                Assert.Single(p.Do("show NetworkManager"), l => l == "A:   NetworkMatch");
+            }
+        }
+
+        [Fact]
+        public void RoomListItemCallsBackWithItsOwnMatch()
+        {
+            using (Play p = new Play("Main"))
+            {
+                List<object> joined = new List<object>();
+                Type item = Type(p, "Marbles", "RoomListItem"), text = Type(p, "UnityEngine", "UnityEngine.UI.Text");
+                Delegate callback = Delegate.CreateDelegate(item.GetNestedType("JoinRoomDelegate"), joined, typeof(List<object>).GetMethod("Add"));
+                List<dynamic> matches = new List<dynamic>(), items = new List<dynamic>();
+                foreach (string name in new[] { "Room1", "Room2" })
+                {
+                    dynamic go = Activator.CreateInstance(Type(p, "UnityEngine", "UnityEngine.GameObject"), name, new Type[0]);
+                    dynamic match = Activator.CreateInstance(Type(p, "UnityEngine", "UnityEngine.Networking.Match.MatchInfoSnapshot"));
+                    match.name = name;
+                    object it = go.AddComponent(item);
+                    item.GetField("roomNameText", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(it, go.AddComponent(text));
+                    item.GetMethod("Setup").Invoke(it, new object[] { match, callback });
+                    matches.Add(match);
+                    items.Add(it);
+                }
+                Assert.Contains("text=\"Room2\"", p.Show("Room2"));
+                item.GetMethod("JoinRoom").Invoke(items[1], null);
+                item.GetMethod("JoinRoom").Invoke(items[0], null);
+                Assert.Equal(new object[] { matches[1], matches[0] }, joined);
+            }
+        }
+
+        /// <summary>A type as the phone's own load context has it.</summary>
+        static Type Type(Play p, string assembly, string name)
+        {
+            Session s = (Session)typeof(Play).GetField("session", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+            return AssemblyLoadContext.GetLoadContext(s.Current.Client.GetType().Assembly).Assemblies.First(a => a.GetName().Name == assembly).GetType(name);
+        }
+    }
+}
