@@ -19,7 +19,7 @@ namespace Tests
         {
             using (Play p = new Play("Main"))
             {
-                Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"\"", p.Do("show"));
+                Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"\"", p.Do("wait 0.1", "show"));
                 p.Do(SignIn, "wait 0.1");
                 Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"We're signed in! Welcome " + Environment.UserName + "\"", p.Do("show"));
                 Assert.Contains("A: scene SinglePlayerScene", p.Do(SinglePlayer, "wait 0.1"));
@@ -33,6 +33,7 @@ namespace Tests
             {
                 File.WriteAllText(Path.Combine(p.Data, "A", "PlayerPrefs.txt"), "string\tRoomName\tMy Room\n");
                 p.Start("Main");
+                p.Do("wait 0.1");
                 Assert.Contains("text=\"My Room\"", p.Show("stat"));
                 Assert.Contains("A:   NetworkMatch", p.Show("NetworkManager"));
                 Assert.True(p.Active("LeaveRoomButton"));
@@ -51,7 +52,7 @@ namespace Tests
         {
             using (Play p = new Play("Main"))
             {
-                Func<int> buttons = () => p.Do("show").Count(l => l.StartsWith("A: GUI Button"));
+                Func<int> buttons = () => p.Do("wait 0.1", "show").Count(l => l.StartsWith("A: GUI Button"));
                 Assert.Equal(4, buttons());
                 p.Do(SignIn, "wait 0.1");
                 Assert.Equal(5, buttons());
@@ -65,6 +66,7 @@ namespace Tests
         {
             using (Play p = new Play("Main"))
             {
+                p.Do("wait 0.1");
                 Assert.Contains("text=\"\"", p.Show("stat"));
                 Assert.Contains("A: scene Main", p.Do(MainAgain, "wait 0.1"));
                 Assert.Single(p.Do("show NetworkManager"), l => l == "A:   NetworkMatch");
@@ -76,6 +78,7 @@ namespace Tests
         {
             using (Play p = new Play("Main"))
             {
+                p.Do("wait 0.1");
                 List<object> joined = new List<object>();
                 Type item = Type(p, "Marbles", "RoomListItem"), text = Type(p, "UnityEngine", "UnityEngine.UI.Text");
                 Delegate callback = Delegate.CreateDelegate(item.GetNestedType("JoinRoomDelegate"), joined, typeof(List<object>).GetMethod("Add"));
