@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Loader;
-using Host;
 using Xunit;
 
 namespace Tests
@@ -39,7 +37,7 @@ namespace Tests
                 Assert.True(p.Active("LeaveRoomButton"));
 
                 // Nothing in the game reads Assets.i yet: read it as a script would, twice.
-                PropertyInfo i = Type(p, "Marbles", "CodeMonkey.Assets").GetProperty("i");
+                PropertyInfo i = p.Type("Marbles", "CodeMonkey.Assets").GetProperty("i");
                 Assert.Same(i.GetValue(null), i.GetValue(null));
                 string assets = p.Show("CodeMonkeyAssets(Clone)");
                 Assert.Contains("s_White=White m_White=White", assets);
@@ -80,13 +78,13 @@ namespace Tests
             {
                 p.Do("wait 0.1");
                 List<object> joined = new List<object>();
-                Type item = Type(p, "Marbles", "RoomListItem"), text = Type(p, "UnityEngine", "UnityEngine.UI.Text");
+                Type item = p.Type("Marbles", "RoomListItem"), text = p.Type("UnityEngine", "UnityEngine.UI.Text");
                 Delegate callback = Delegate.CreateDelegate(item.GetNestedType("JoinRoomDelegate"), joined, typeof(List<object>).GetMethod("Add"));
                 List<dynamic> matches = new List<dynamic>(), items = new List<dynamic>();
                 foreach (string name in new[] { "Room1", "Room2" })
                 {
-                    dynamic go = Activator.CreateInstance(Type(p, "UnityEngine", "UnityEngine.GameObject"), name, new Type[0]);
-                    dynamic match = Activator.CreateInstance(Type(p, "UnityEngine", "UnityEngine.Networking.Match.MatchInfoSnapshot"));
+                    dynamic go = Activator.CreateInstance(p.Type("UnityEngine", "UnityEngine.GameObject"), name, new Type[0]);
+                    dynamic match = Activator.CreateInstance(p.Type("UnityEngine", "UnityEngine.Networking.Match.MatchInfoSnapshot"));
                     match.name = name;
                     object it = go.AddComponent(item);
                     item.GetField("roomNameText", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(it, go.AddComponent(text));
@@ -99,13 +97,6 @@ namespace Tests
                 item.GetMethod("JoinRoom").Invoke(items[0], null);
                 Assert.Equal(new object[] { matches[1], matches[0] }, joined);
             }
-        }
-
-        /// <summary>A type as the phone's own load context has it.</summary>
-        static Type Type(Play p, string assembly, string name)
-        {
-            Session s = (Session)typeof(Play).GetField("session", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
-            return AssemblyLoadContext.GetLoadContext(s.Current.Client.GetType().Assembly).Assemblies.First(a => a.GetName().Name == assembly).GetType(name);
         }
     }
 }
