@@ -116,7 +116,7 @@ namespace UnityEngine
 
         static string Describe(Rect r)
         {
-            return "(" + r.x + ", " + r.y + ", " + r.width + ", " + r.height + ")";
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", r.x, r.y, r.width, r.height);
         }
 
         static bool Hit(Rect r)
