@@ -103,21 +103,26 @@ namespace Host
             Add<Onserverconn>(Obj("Onserverconn"), "connlost", UI("connlost", 540, 960).AddComponent<Text>(), "Quit", quit);
         }
 
-        /// <summary>The match's network prefabs: a player's marble and the avatar that PhotonPlayer spawns.</summary>
+        /// <summary>The match's network prefabs, a player's marble and the avatar that PhotonPlayer spawns; built inactive so that no script of theirs wakes.</summary>
         static void MatchPrefabs()
         {
             GameObject marble = Marble("PlayerMarble", "Player", 0);
+            marble.SetActive(false);
             GameObject inner = Obj("RedInner", marble.transform, true, "RedInner");
             inner.AddComponent<Renderer>();
-            GameObject vfx = Obj("HitVFX");
+            GameObject vfx = Obj("HitVFX", null, false);
             Add<PitchingPlayer>(marble, "PlayerMarble", marble, "marbleshootingsound", marble.AddComponent<AudioSource>(),
                 "marblecollision", marble.AddComponent<AudioSource>(), "marbleshoot", new AudioClip { name = "marbleshoot" },
                 "Collision_2", new AudioClip { name = "Collision_2" }, "HitVFX", vfx, "aTexture", new Texture2D(1, 1) { name = "aim" });
+            GameObject avatar = Obj("PlayerAvatar", null, false);
+            avatar.AddComponent<PhotonView>();
             Engine.RegisterPrefab("PhotonPrefabs/PlayerMarble", marble);
             Engine.RegisterPrefab("PhotonPrefabs/HitVFX", vfx);
-            GameObject avatar = Obj("PlayerAvatar");
-            avatar.AddComponent<PhotonView>();
             Engine.RegisterPrefab("Prefabs/PlayerAvatar", avatar);
+            foreach (GameObject go in new[] { marble, vfx, avatar })
+            {
+                go.SetActive(true);
+            }
         }
 
         /// <summary>A marble: tagged, with a rigidbody, a sphere collider, a renderer and a PhotonView (id 0 for a prefab's).</summary>
