@@ -22,8 +22,8 @@ namespace Host
             }
             for (int k = 1; k <= 6; k++)
             {
-                float a = k * Mathf.PI / 3f;
-                Set(rm, "TMSpawnPoint3" + k, Point("TMSpawnPoint3" + k, 2f * Mathf.Cos(a), 2f * Mathf.Sin(a), ring.transform));
+                double a = k * System.Math.PI / 3;
+                Set(rm, "TMSpawnPoint3" + k, Point("TMSpawnPoint3" + k, 2f * (float)System.Math.Cos(a), 2f * (float)System.Math.Sin(a), ring.transform));
                 Set(rm, "TMSpawnPoint4" + k, Point("TMSpawnPoint4" + k, k % 2 == 0 ? 12f : -12f, 3f * (k - 3), ring.transform));
             }
             GameObject spawn1 = Point("Spawnpoint1", 0f, -8f, null);
@@ -106,8 +106,7 @@ namespace Host
         /// <summary>The match's network prefabs, a player's marble and the avatar that PhotonPlayer spawns; built inactive so that no script of theirs wakes.</summary>
         static void MatchPrefabs()
         {
-            GameObject marble = Marble("PlayerMarble", "Player", 0);
-            marble.SetActive(false);
+            GameObject marble = Marble("PlayerMarble", "Player", 0, false);
             GameObject inner = Obj("RedInner", marble.transform, true, "RedInner");
             inner.AddComponent<Renderer>();
             GameObject vfx = Obj("HitVFX", null, false);
@@ -126,9 +125,9 @@ namespace Host
         }
 
         /// <summary>A marble: tagged, with a rigidbody, a sphere collider, a renderer and a PhotonView (id 0 for a prefab's).</summary>
-        static GameObject Marble(string name, string tag, int viewId)
+        static GameObject Marble(string name, string tag, int viewId, bool active = true)
         {
-            GameObject go = Obj(name, null, true, tag);
+            GameObject go = Obj(name, null, active, tag);
             go.transform.position = new Vector3(0f, 0.5f, 0f);
             go.AddComponent<Rigidbody>();
             go.AddComponent<SphereCollider>();
