@@ -16,11 +16,15 @@ namespace Host
         readonly string name;
         readonly Action<string> output;
         string lastLine;
+        bool closed;
 
-        public Client(string name, string dataDir, string startScene, Action<string> output)
+        /// <param name="cloud">The host run's PhotonCloud.Cloud, shared by every phone.</param>
+        public Client(string name, string dataDir, string startScene, object cloud, Action<string> output)
         {
             this.name = name;
             this.output = output;
+            Photon.Pun.StandIn.CloudLink.Cloud = cloud;
+            Photon.Pun.StandIn.CloudLink.ClientName = name;
             Directory.CreateDirectory(dataDir);
             Application.persistentDataPath = dataDir;
             Engine.BuildScenes = Scenes.Names;
@@ -47,6 +51,11 @@ namespace Host
         {
             if (Engine.QuitRequested)
             {
+                if (!closed)
+                {
+                    closed = true;
+                    Photon.Pun.StandIn.CloudLink.Close();
+                }
                 return;
             }
             Engine.Frame();

@@ -14,6 +14,7 @@ namespace Host
         readonly string startScene;
         readonly Action<string> output;
         readonly Dictionary<string, Phone> phones = new Dictionary<string, Phone>();
+        readonly PhotonCloud.Cloud cloud = new PhotonCloud.Cloud();
         Phone current;
 
         public Session(string dataDir, string startScene, Action<string> output)
@@ -21,7 +22,7 @@ namespace Host
             this.dataDir = dataDir;
             this.startScene = startScene;
             this.output = output;
-            current = Start("A");
+            current = Start("A", startScene);
         }
 
         /// <summary>The phone that later commands go to.</summary>
@@ -35,9 +36,9 @@ namespace Host
             get { return phones[name]; }
         }
 
-        Phone Start(string name)
+        Phone Start(string name, string scene)
         {
-            Phone phone = new Phone(name, System.IO.Path.Combine(dataDir, name), startScene, output);
+            Phone phone = new Phone(name, System.IO.Path.Combine(dataDir, name), scene, cloud, output);
             phones[name] = phone;
             return phone;
         }
@@ -58,6 +59,11 @@ namespace Host
             if (words[0] == "wait" && words.Length == 2)
             {
                 Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+            }
+            else if (words[0] == "client" && words.Length == 2)
+            {
+                Phone phone;
+                current = phones.TryGetValue(words[1], out phone) ? phone : Start(words[1], null);
             }
             else
             {
@@ -98,13 +104,13 @@ namespace Host
         public readonly object Client;
         public readonly string Name;
 
-        internal Phone(string name, string dataDir, string startScene, Action<string> output)
+        internal Phone(string name, string dataDir, string startScene, PhotonCloud.Cloud cloud, Action<string> output)
         {
             Name = name;
             context = new PhoneContext();
             Assembly host = context.LoadFromAssemblyPath(typeof(Phone).Assembly.Location);
             Type type = host.GetType("Host.Client");
-            Client = Activator.CreateInstance(type, name, dataDir, startScene, output);
+            Client = Activator.CreateInstance(type, name, dataDir, startScene, cloud, output);
             command = (Func<string, bool>)type.GetMethod("Command").CreateDelegate(typeof(Func<string, bool>), Client);
             frame = (Action)type.GetMethod("Frame").CreateDelegate(typeof(Action), Client);
         }

@@ -19,6 +19,12 @@ namespace Photon.Pun.StandIn
     {
         public static object Cloud;
         public static string ClientName;
+
+        /// <summary>The app has quit: what it last sent goes out, then its connection ends.</summary>
+        public static void Close()
+        {
+            Net.Close();
+        }
     }
 }
 
@@ -28,7 +34,7 @@ namespace Photon.Pun
     /// The phone's side of the connection. Operations wait until the phone's next frame, after its
     /// scene's Start calls, when they go to the cloud and the cloud's answers are taken in.
     /// </summary>
-    static class Net
+    internal static class Net
     {
         static Connection connection;
         static readonly List<Action<Connection>> outgoing = new List<Action<Connection>>();
@@ -103,15 +109,29 @@ namespace Photon.Pun
             }
         }
 
-        static void Service()
+        public static void Close()
         {
-            paused = false;
+            if (connection != null)
+            {
+                Flush();
+                connection.Disconnect(DisconnectCause.DisconnectByClientLogic.ToString());
+            }
+        }
+
+        static void Flush()
+        {
             List<Action<Connection>> send = outgoing.ToList();
             outgoing.Clear();
             foreach (Action<Connection> operation in send)
             {
                 operation(connection);
             }
+        }
+
+        static void Service()
+        {
+            paused = false;
+            Flush();
             object[] message;
             while (!paused && connection.TryTake(out message))
             {
