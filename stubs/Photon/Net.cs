@@ -61,6 +61,7 @@ namespace Photon.Pun
                 }
                 connection = cloud.Link(Photon.Pun.StandIn.CloudLink.ClientName ?? "");
                 Engine.AfterStart += Service;
+                Engine.SceneLoaded += scene => paused = false;
             }
             outgoing.Add(operation);
         }
@@ -93,20 +94,12 @@ namespace Photon.Pun
             loadedLevel = null;
         }
 
-        /// <summary>A scene load, after which messages wait for the new scene.</summary>
+        /// <summary>A scene load by build index; messages wait until the new scene is in.</summary>
         public static void LoadLocal(string level)
         {
             loadedLevel = level;
             paused = true;
-            int index;
-            if (int.TryParse(level, out index))
-            {
-                SceneManager.LoadScene(index);
-            }
-            else
-            {
-                SceneManager.LoadScene(level);
-            }
+            SceneManager.LoadScene(int.Parse(level));
         }
 
         public static void Close()
@@ -130,7 +123,6 @@ namespace Photon.Pun
 
         static void Service()
         {
-            paused = false;
             Flush();
             object[] message;
             while (!paused && connection.TryTake(out message))
@@ -200,7 +192,7 @@ namespace Photon.Pun
         {
             InLobby = false;
             Local.ActorNumber = (int)m[5];
-            Room = new Room((string)m[1], (int)m[2], (bool)m[3], (bool)m[4]) { MasterActor = (int)m[6] };
+            Room = new Room((string)m[1], (bool)m[3], (bool)m[4]) { MasterActor = (int)m[6] };
             string sentName = null;
             foreach (object[] p in (object[])m[7])
             {

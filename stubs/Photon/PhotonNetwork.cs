@@ -11,11 +11,6 @@ namespace Photon.Pun
 
         public static LoadBalancingClient NetworkingClient { get; } = new LoadBalancingClient();
 
-        public static Player LocalPlayer
-        {
-            get { return Net.Local; }
-        }
-
         public static string NickName
         {
             get { return Net.Local.NickName; }

@@ -1,7 +1,6 @@
 // Stand-in for the Photon client's PhotonView, MonoBehaviourPun, RpcTarget and PunRPC: networked objects and their RPCs.
 using System;
 using UnityEngine;
-using Photon.Realtime;
 
 namespace Photon.Pun
 {
@@ -36,17 +35,6 @@ namespace Photon.Pun
                 Net.Forget(this);
                 viewId = value;
                 Net.Register(this);
-            }
-        }
-
-        /// <summary>The owning player; null for a scene view no one has taken over.</summary>
-        public Player Owner
-        {
-            get
-            {
-                Player p = null;
-                Net.Room?.Players.TryGetValue(Net.OwnerActor(this), out p);
-                return p;
             }
         }
 

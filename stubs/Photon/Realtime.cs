@@ -8,8 +8,7 @@ namespace Photon.Realtime
     public enum DisconnectCause
     {
         None,
-        DisconnectByClientLogic,
-        DisconnectByServerLogic
+        DisconnectByClientLogic
     }
 
     public class Player
@@ -23,16 +22,10 @@ namespace Photon.Realtime
 
         string nick;
 
-        public int ActorNumber { get; internal set; }
+        internal int ActorNumber;
+        internal readonly bool IsLocal;
 
-        public bool IsLocal { get; }
-
-        public bool IsMasterClient
-        {
-            get { return Net.Room != null && Net.Room.MasterActor == ActorNumber; }
-        }
-
-        /// <summary>The local player's name goes to the room at once when in one, else with the next create or join.</summary>
+        /// <summary>The local player's name goes to the room at the next frame when in one, else with the next create or join.</summary>
         public string NickName
         {
             get { return nick; }
@@ -55,21 +48,19 @@ namespace Photon.Realtime
     /// <summary>A room as the lobby lists it.</summary>
     public class RoomInfo
     {
-        protected bool isOpen;
+        internal bool isOpen;
 
-        internal RoomInfo(string name, int maxPlayers, bool isOpen, bool isVisible)
+        internal RoomInfo(string name, bool isOpen, bool isVisible)
         {
             Name = name;
-            MaxPlayers = maxPlayers;
             this.isOpen = isOpen;
             IsVisible = isVisible;
         }
 
         /// <summary>From a cloud lobby entry: name, players, max, open, visible, removed.</summary>
-        internal RoomInfo(object[] entry) : this((string)entry[0], (int)entry[2], (bool)entry[3], (bool)entry[4])
+        internal RoomInfo(object[] entry) : this((string)entry[0], (bool)entry[3], (bool)entry[4])
         {
             count = (int)entry[1];
-            RemovedFromList = (bool)entry[5];
         }
 
         int count;
@@ -81,16 +72,12 @@ namespace Photon.Realtime
             get { return count; }
         }
 
-        public int MaxPlayers { get; }
-
         public bool IsOpen
         {
             get { return isOpen; }
         }
 
         public bool IsVisible { get; }
-
-        public bool RemovedFromList { get; }
     }
 
     /// <summary>The room this phone is in.</summary>
@@ -99,7 +86,7 @@ namespace Photon.Realtime
         internal readonly Dictionary<int, Player> Players = new Dictionary<int, Player>();
         internal int MasterActor;
 
-        internal Room(string name, int maxPlayers, bool isOpen, bool isVisible) : base(name, maxPlayers, isOpen, isVisible)
+        internal Room(string name, bool isOpen, bool isVisible) : base(name, isOpen, isVisible)
         {
         }
 
