@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -77,7 +76,7 @@ namespace Tests
                 ToLobby(p, "A");
                 Assert.Equal("Ann", Texts(p, "playerNameInput").Single());
 
-                File.WriteAllText(Path.Combine(p.Data, "A", "PlayerPrefs.txt"), "string\tNickName\t\n");
+                p.WriteFile("A", "PlayerPrefs.txt", "string\tNickName\t\n");
                 p.Start();
                 ToLobby(p, "A");
                 Assert.Equal("...Enter GamerTag...", Texts(p, "playerNameInput").Single());
