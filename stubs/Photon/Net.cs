@@ -19,6 +19,12 @@ namespace Photon.Pun.StandIn
     {
         public static object Cloud;
         public static string ClientName;
+
+        /// <summary>The app has quit: what it last sent goes out, then its connection ends.</summary>
+        public static void Close()
+        {
+            Net.Close();
+        }
     }
 }
 
@@ -28,7 +34,7 @@ namespace Photon.Pun
     /// The phone's side of the connection. Operations wait until the phone's next frame, after its
     /// scene's Start calls, when they go to the cloud and the cloud's answers are taken in.
     /// </summary>
-    static class Net
+    internal static class Net
     {
         static Connection connection;
         static readonly List<Action<Connection>> outgoing = new List<Action<Connection>>();
@@ -55,6 +61,7 @@ namespace Photon.Pun
                 }
                 connection = cloud.Link(Photon.Pun.StandIn.CloudLink.ClientName ?? "");
                 Engine.AfterStart += Service;
+                Engine.SceneLoaded += scene => paused = false;
             }
             outgoing.Add(operation);
         }
@@ -87,31 +94,36 @@ namespace Photon.Pun
             loadedLevel = null;
         }
 
-        /// <summary>A scene load, after which messages wait for the new scene.</summary>
+        /// <summary>A scene load by build index; messages wait until the new scene is in.</summary>
         public static void LoadLocal(string level)
         {
             loadedLevel = level;
             paused = true;
-            int index;
-            if (int.TryParse(level, out index))
+            SceneManager.LoadScene(int.Parse(level));
+        }
+
+        public static void Close()
+        {
+            if (connection != null)
             {
-                SceneManager.LoadScene(index);
-            }
-            else
-            {
-                SceneManager.LoadScene(level);
+                Flush();
+                connection.Disconnect(DisconnectCause.DisconnectByClientLogic.ToString());
             }
         }
 
-        static void Service()
+        static void Flush()
         {
-            paused = false;
             List<Action<Connection>> send = outgoing.ToList();
             outgoing.Clear();
             foreach (Action<Connection> operation in send)
             {
                 operation(connection);
             }
+        }
+
+        static void Service()
+        {
+            Flush();
             object[] message;
             while (!paused && connection.TryTake(out message))
             {
@@ -180,7 +192,7 @@ namespace Photon.Pun
         {
             InLobby = false;
             Local.ActorNumber = (int)m[5];
-            Room = new Room((string)m[1], (int)m[2], (bool)m[3], (bool)m[4]) { MasterActor = (int)m[6] };
+            Room = new Room((string)m[1], (bool)m[3], (bool)m[4]) { MasterActor = (int)m[6] };
             string sentName = null;
             foreach (object[] p in (object[])m[7])
             {
