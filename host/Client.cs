@@ -81,6 +81,9 @@ namespace Host
                     case "show":
                         Show(w.Length > 1 ? w[1] : null);
                         return true;
+                    case "drop":
+                        Photon.Pun.StandIn.CloudLink.Drop();
+                        return true;
                     case "quit":
                         Application.Quit();
                         Print("quit");

@@ -25,6 +25,12 @@ namespace Photon.Pun.StandIn
         {
             Net.Close();
         }
+
+        /// <summary>The phone's network drops: what it had not sent is lost, and the cloud ends its connection (ClientTimeout).</summary>
+        public static void Drop()
+        {
+            Net.Drop();
+        }
     }
 }
 
@@ -109,6 +115,12 @@ namespace Photon.Pun
                 Flush();
                 connection.Disconnect(DisconnectCause.DisconnectByClientLogic.ToString());
             }
+        }
+
+        public static void Drop()
+        {
+            outgoing.Clear();
+            connection?.Disconnect(DisconnectCause.ClientTimeout.ToString());
         }
 
         static void Flush()

@@ -8,7 +8,8 @@ namespace Photon.Realtime
     public enum DisconnectCause
     {
         None,
-        DisconnectByClientLogic
+        DisconnectByClientLogic,
+        ClientTimeout
     }
 
     public class Player
