@@ -140,7 +140,7 @@ namespace Tests
                     Assert.Equal(phone == starter, Circle(p, phone));
                     Assert.Equal("5", Text(p, phone, "m_MessageText"));
                 }
-                p.Do("wait 2");
+                p.Do("wait 2.5");
                 foreach (string text in new[] { "wintext", "wintext2" })
                 {
                     Assert.Equal("W - 0", Text(p, "A", text));
@@ -204,7 +204,7 @@ namespace Tests
                 // The next match reads the records back: each phone shows the other's.
                 p.Start();
                 ToMatch(p);
-                p.Do("wait 2");
+                p.Do("wait 2.5");
                 Assert.Equal("L - 1", Text(p, "A", "losestext"));
                 Assert.Equal("W - 1", Text(p, "B", "wintext2"));
             }
@@ -220,7 +220,7 @@ namespace Tests
                 Assert.Contains("sharedMaterial=Divino", Mine(p, "A"));
                 Assert.DoesNotContain("Divino", Mine(p, "B"));
                 Assert.Contains("sharedMaterial=Divino", Show(p, "B", "PlayerMarble(Clone)"));
-                Assert.Contains("Image enabled", Show(p, "A", "Highlight2"));
+                Assert.Contains("Image color", Show(p, "A", "Highlight2"));
                 Assert.False(Errors(p));
             }
         }

@@ -15,7 +15,9 @@ namespace Host
             ring.AddComponent<Collider>().isTrigger = true;
             object[] points = { "TMSpawnPoint1", -1f, 0f, "TMSpawnPoint2", 1f, 0f,
                 "TMSpawnPoint21", -1.2f, -1.2f, "TMSpawnPoint22", 1.2f, -1.2f, "TMSpawnPoint23", -1.2f, 1.2f, "TMSpawnPoint24", 1.2f, 1.2f };
-            RingManager_multi rm = Add<RingManager_multi>(ring, "rend", ring.AddComponent<Renderer>());
+            Renderer ringLook = ring.AddComponent<Renderer>();
+            ringLook.sharedMaterial = new Material(Shader.Find("Standard")) { name = "Ring" };
+            RingManager_multi rm = Add<RingManager_multi>(ring, "rend", ringLook);
             for (int k = 0; k < points.Length; k += 3)
             {
                 Set(rm, (string)points[k], Point((string)points[k], (float)points[k + 1], (float)points[k + 2], ring.transform));
