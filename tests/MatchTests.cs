@@ -220,7 +220,7 @@ namespace Tests
                 Assert.Contains("sharedMaterial=Divino", Mine(p, "A"));
                 Assert.DoesNotContain("Divino", Mine(p, "B"));
                 Assert.Contains("sharedMaterial=Divino", Show(p, "B", "PlayerMarble(Clone)"));
-                Assert.Contains("Image color", Show(p, "A", "Highlight2"));
+                Assert.Contains("Image fillAmount", Show(p, "A", "Highlight2"));
                 Assert.False(Errors(p));
             }
         }
