@@ -16,7 +16,6 @@ namespace Host
         readonly string name;
         readonly Action<string> output;
         string lastLine;
-        bool closed;
 
         /// <param name="cloud">The host run's PhotonCloud.Cloud, shared by every phone.</param>
         public Client(string name, string dataDir, string startScene, object cloud, Action<string> output)
@@ -50,11 +49,6 @@ namespace Host
         {
             if (Engine.QuitRequested)
             {
-                if (!closed)
-                {
-                    closed = true;
-                    Photon.Pun.StandIn.CloudLink.Close();
-                }
                 return;
             }
             Engine.Frame();

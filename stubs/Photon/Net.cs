@@ -19,12 +19,6 @@ namespace Photon.Pun.StandIn
     {
         public static object Cloud;
         public static string ClientName;
-
-        /// <summary>The app has quit: what it last sent goes out, then its connection ends.</summary>
-        public static void Close()
-        {
-            Net.Close();
-        }
     }
 }
 
@@ -62,6 +56,7 @@ namespace Photon.Pun
                 connection = cloud.Link(Photon.Pun.StandIn.CloudLink.ClientName ?? "");
                 Engine.AfterStart += Service;
                 Engine.SceneLoaded += scene => paused = false;
+                Application.quitting += Close;
             }
             outgoing.Add(operation);
         }
@@ -102,7 +97,8 @@ namespace Photon.Pun
             SceneManager.LoadScene(int.Parse(level));
         }
 
-        public static void Close()
+        /// <summary>The app has quit: what it last sent goes out, then its connection ends.</summary>
+        static void Close()
         {
             if (connection != null)
             {

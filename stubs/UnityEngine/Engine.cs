@@ -700,6 +700,7 @@ namespace UnityEngine.StandIn
             {
                 Send(mb, "OnApplicationQuit");
             }
+            Application.RaiseQuitting();
             foreach (GameObject go in objects.Where(g => g.transform.parentValue == null).ToList())
             {
                 DestroyNow(go);

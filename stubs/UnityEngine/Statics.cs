@@ -89,9 +89,17 @@ namespace UnityEngine
             get { return RuntimePlatform.LinuxPlayer; }
         }
 
+        /// <summary>Raised when the app quits, after OnApplicationQuit.</summary>
+        public static event Action quitting;
+
         public static void Quit()
         {
             Engine.Quit();
+        }
+
+        internal static void RaiseQuitting()
+        {
+            quitting?.Invoke();
         }
     }
 
