@@ -10,7 +10,6 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	private UnityEngine.GameObject[] MarbleInner;
 	private PhotonView PV;
 	public Image[] Highlight;
-	private int highlights = 0;
 	private int i;
 	private int t;
 	/// <summary>
@@ -20,8 +19,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	/// </summary>
 	public void DeHighlight(int t)
 	{
-		// `highlights` starts at 0, so this loop clears nothing unless the field is raised
-		// elsewhere.
+		// `highlights` is 100 (declared in MarbleMat_multi.10.cs), so this loop clears every
+		// skin button.
 		for (int a = 0; a < highlights; a++)
 		{
 			// GetComponent<Image> is called on an element that is already an Image, which returns

@@ -1,4 +1,4 @@
-// Stand-in for the engine's assets: materials, shaders, textures, sprites, physic materials, audio clips and the audio mixer.
+// Stand-in for the engine's assets: materials, shaders, textures, sprites, audio clips and the audio mixer.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -23,6 +23,15 @@ namespace UnityEngine
             name = shader == null ? "" : shader.name;
         }
 
+        /// <summary>Only the main colour is kept.</summary>
+        public void SetColor(string name, Color value)
+        {
+            if (name == "_Color")
+            {
+                color = value;
+            }
+        }
+
         public Material(Material source)
         {
             shader = source.shader;
@@ -45,10 +54,6 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
-    }
-
-    public class PhysicMaterial : Object
-    {
     }
 
     public class Sprite : Object

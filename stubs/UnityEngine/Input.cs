@@ -80,6 +80,15 @@ namespace UnityEngine
         public GUIStyle box = new GUIStyle();
     }
 
+    public static class GUIUtility
+    {
+        /// <summary>No GUI matrix is in use: the point stays as it is.</summary>
+        public static Vector2 ScreenToGUIPoint(Vector2 screenPoint)
+        {
+            return screenPoint;
+        }
+    }
+
     public static class GUI
     {
         static Vector2? click;
