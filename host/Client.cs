@@ -15,7 +15,8 @@ namespace Host
     {
         readonly string name;
         readonly Action<string> output;
-        string lastLine;
+        HashSet<string> lastFrame = new HashSet<string>();
+        HashSet<string> thisFrame = new HashSet<string>();
 
         public Client(string name, string dataDir, string startScene, Action<string> output)
         {
@@ -31,15 +32,15 @@ namespace Host
             Engine.LoadNow(startScene ?? Scenes.Names[0]);
         }
 
-        /// <summary>Prints a line as this phone's; a line that repeats frame after frame prints once until another comes.</summary>
+        /// <summary>Prints a line as this phone's; a line that repeats frame after frame (a script error each Update) prints once.</summary>
         void Print(string line)
         {
-            if (line == lastLine)
+            bool repeat = lastFrame.Contains(line);
+            thisFrame.Add(line);
+            if (!repeat)
             {
-                return;
+                output(name + ": " + line);
             }
-            lastLine = line;
-            output(name + ": " + line);
         }
 
         public void Frame()
@@ -50,6 +51,8 @@ namespace Host
             }
             Engine.Frame();
             Input.AfterFrame();
+            lastFrame = thisFrame;
+            thisFrame = new HashSet<string>();
         }
 
         /// <summary>Carries out one command; false when it is not understood.</summary>
@@ -71,6 +74,21 @@ namespace Host
                         return true;
                     case "show":
                         Show(w.Length > 1 ? w[1] : null);
+                        return true;
+                    case "velocity":
+                        Body(Find(w[1])).velocity = Vector(w);
+                        return true;
+                    case "position":
+                        Find(w[1]).transform.position = Vector(w);
+                        return true;
+                    case "enter":
+                        Engine.SendToObject(Find(w[1]), "OnTriggerEnter", Collider(Find(w[2])));
+                        return true;
+                    case "exit":
+                        Engine.SendToObject(Find(w[1]), "OnTriggerExit", Collider(Find(w[2])));
+                        return true;
+                    case "collide":
+                        Engine.SendToObject(Find(w[1]), "OnCollisionEnter", Collision.With(Find(w[2])));
                         return true;
                     case "quit":
                         Application.Quit();
@@ -101,6 +119,21 @@ namespace Host
         internal static float Number(string s)
         {
             return float.Parse(s, CultureInfo.InvariantCulture);
+        }
+
+        static Vector3 Vector(string[] w)
+        {
+            return new Vector3(Number(w[2]), Number(w[3]), Number(w[4]));
+        }
+
+        static Rigidbody Body(GameObject go)
+        {
+            return go.GetComponent<Rigidbody>() ?? throw new HostError(go.name + " has no Rigidbody");
+        }
+
+        static Collider Collider(GameObject go)
+        {
+            return go.GetComponent<Collider>() ?? throw new HostError(go.name + " has no Collider");
         }
 
         internal static GameObject Find(string objectName)
@@ -182,7 +215,6 @@ namespace Host
             {
                 output(name + ": " + l);
             }
-            lastLine = null;
         }
     }
 

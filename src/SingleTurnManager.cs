@@ -988,9 +988,7 @@ public class SingleTurnManager : MonoBehaviour
 
                 DisplayChances();
                 DisplayStrikes();
-                // This calls the iterator method directly, without StartCoroutine, so its body
-                // does not run from here.
-                ShootMessage();
+                StartCoroutine(ShootMessage());
                 MarbleShot = false;
                 rend.GetComponent<Renderer>().material.SetColor("_Color", Color.blue);
             }

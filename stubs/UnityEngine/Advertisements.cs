@@ -55,10 +55,11 @@ namespace UnityEngine.Advertisements
         }
 
         // Plays the ad to the end at once: every listener gets OnUnityAdsDidStart, then every
-        // listener gets OnUnityAdsDidFinish with ShowResult.Finished.
+        // listener gets OnUnityAdsDidFinish with ShowResult.Finished. A listener whose script was
+        // destroyed with its scene is passed over.
         public static void Show(string placementId)
         {
-            List<IUnityAdsListener> current = new List<IUnityAdsListener>(listeners);
+            List<IUnityAdsListener> current = listeners.FindAll(l => !(l is Object o) || o);
             foreach (IUnityAdsListener listener in current)
             {
                 listener.OnUnityAdsDidStart(placementId);

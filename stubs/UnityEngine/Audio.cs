@@ -18,6 +18,11 @@ namespace UnityEngine
             isPlaying = false;
         }
 
+        public void Pause()
+        {
+            isPlaying = false;
+        }
+
         public void PlayOneShot(AudioClip clip)
         {
             isPlaying = true;
