@@ -18,10 +18,13 @@ namespace Host
         HashSet<string> lastFrame = new HashSet<string>();
         HashSet<string> thisFrame = new HashSet<string>();
 
-        public Client(string name, string dataDir, string startScene, Action<string> output)
+        /// <param name="cloud">The host run's PhotonCloud.Cloud, shared by every phone.</param>
+        public Client(string name, string dataDir, string startScene, object cloud, Action<string> output)
         {
             this.name = name;
             this.output = output;
+            Photon.Pun.StandIn.CloudLink.Cloud = cloud;
+            Photon.Pun.StandIn.CloudLink.ClientName = name;
             Directory.CreateDirectory(dataDir);
             Application.persistentDataPath = dataDir;
             Engine.BuildScenes = Scenes.Names;

@@ -89,9 +89,17 @@ namespace UnityEngine
             get { return RuntimePlatform.LinuxPlayer; }
         }
 
+        /// <summary>Raised when the app quits, after OnApplicationQuit.</summary>
+        public static event Action quitting;
+
         public static void Quit()
         {
             Engine.Quit();
+        }
+
+        internal static void RaiseQuitting()
+        {
+            quitting?.Invoke();
         }
     }
 
@@ -165,9 +173,11 @@ namespace UnityEngine
             return o;
         }
 
+        /// <summary>A component type gives that component of the prefab's root.</summary>
         public static T Load<T>(string path) where T : Object
         {
-            return Load(path) as T;
+            Object o = Load(path);
+            return o is GameObject go && typeof(Component).IsAssignableFrom(typeof(T)) ? go.GetComponent<T>() : o as T;
         }
 
         public static Object Load(string path, Type type)
