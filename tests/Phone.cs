@@ -75,14 +75,14 @@ namespace Tests
         }
 
         /// <summary>A test's own call of IAPManager.ProcessPurchase, as the store calls it when a purchase completes.</summary>
-        public void CompletePurchase(string productId)
+        public void CompletePurchase(string productId, string iapObject = "IAPcheck")
         {
             Type productType = Type("UnityEngine", "UnityEngine.Purchasing.ProductType");
             object definition = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.ProductDefinition"),
                 productId, Enum.Parse(productType, "NonConsumable"));
             object product = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.Product"), definition);
             object args = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.PurchaseEventArgs"), product);
-            object iap = Component("IAPcheck", "IAPManager");
+            object iap = Component(iapObject, "IAPManager");
             iap.GetType().GetMethod("ProcessPurchase").Invoke(iap, new[] { args });
         }
 
