@@ -109,6 +109,8 @@ namespace Host
                     return "rgba(" + Number(col.r) + ", " + Number(col.g) + ", " + Number(col.b) + ", " + Number(col.a) + ")";
                 case Material m:
                     return m.name + (m.color.Equals(Color.white) ? "" : " " + Value(m.color));
+                case PhysicMaterial pm:
+                    return pm.name + " (friction " + Number(pm.dynamicFriction) + "/" + Number(pm.staticFriction) + ", bounce " + Number(pm.bounciness) + ")";
                 case UnityEngine.Audio.AudioMixer mixer:
                     return "(" + mixer + ")";
                 case GameObject _:

@@ -74,7 +74,7 @@ public class RewardAdManager : MonoBehaviour, IUnityAdsListener
     /// <summary>
     /// Does nothing when the placement is not ready; the caller gets no retry and no callback.
     /// </summary>
-    private void ShowAd()
+    public void ShowAd()
     {
 
         if (Advertisement.IsReady(myPlacementId))

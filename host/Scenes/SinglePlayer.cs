@@ -139,7 +139,7 @@ namespace Host
             Image[] highlights = new Image[100];
             for (int i = 0; i < 100; i++)
             {
-                highlights[i] = Slot("Highlight" + (i + 1), panel.transform, false);
+                highlights[i] = Slot("Highlight" + i, panel.transform, false);
             }
             Add<MarbleMat>(UI("MarbleMat", 540, 960, panel.transform), "PlayerMarble", marble, "RedInner", inner, "Highlight", highlights);
             MarbleAchSel achSel = Add<MarbleAchSel>(UI("MarbleAchSel", 540, 960, panel.transform));
