@@ -111,16 +111,14 @@ namespace Host
             GameObject marble = Marble("PlayerMarble", "Player", 0, false);
             GameObject inner = Obj("RedInner", marble.transform, true, "RedInner");
             inner.AddComponent<Renderer>();
-            GameObject vfx = Obj("HitVFX", null, false);
             Add<PitchingPlayer>(marble, "PlayerMarble", marble, "marbleshootingsound", marble.AddComponent<AudioSource>(),
                 "marblecollision", marble.AddComponent<AudioSource>(), "marbleshoot", new AudioClip { name = "marbleshoot" },
-                "Collision_2", new AudioClip { name = "Collision_2" }, "HitVFX", vfx, "aTexture", new Texture2D(1, 1) { name = "aim" });
+                "Collision_2", new AudioClip { name = "Collision_2" }, "HitVFX", Template("HitVFX"), "aTexture", new Texture2D(1, 1) { name = "aim" });
             GameObject avatar = Obj("PlayerAvatar", null, false);
             avatar.AddComponent<PhotonView>();
             Engine.RegisterPrefab("PhotonPrefabs/PlayerMarble", marble);
-            Engine.RegisterPrefab("PhotonPrefabs/HitVFX", vfx);
             Engine.RegisterPrefab("Prefabs/PlayerAvatar", avatar);
-            foreach (GameObject go in new[] { marble, vfx, avatar })
+            foreach (GameObject go in new[] { marble, avatar })
             {
                 go.SetActive(true);
             }
