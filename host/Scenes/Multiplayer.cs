@@ -72,9 +72,9 @@ namespace Host
                 "mePlayInd", UI("mePlayInd", 100, 1700), "mePlayInd2", UI("mePlayInd2", 980, 1700),
                 "servarrow", UI("servarrow", 100, 1600), "cliarrow", UI("cliarrow", 980, 1600),
                 "servarrowanim", UI("servarrowanim", 100, 1600, null, false), "cliarrowanim", UI("cliarrowanim", 980, 1600, null, false),
-                "m_coll", UI("m_coll", 540, 1100, invPanel.transform).AddComponent<Text>(), "m_MarbleAchSel", AchSel(invPanel.transform),
-                "wintext", Label("wintext", 980, 1800), "losestext", Label("losestext", 980, 1750),
-                "wintext2", Label("wintext2", 100, 1800), "losestext2", Label("losestext2", 100, 1750),
+                "m_coll", Text("m_coll", 540, 1100, invPanel.transform).GetComponent<Text>(), "m_MarbleAchSel", AchSel(invPanel.transform),
+                "wintext", Text("wintext", 980, 1800).GetComponent<Text>(), "losestext", Text("losestext", 980, 1750).GetComponent<Text>(),
+                "wintext2", Text("wintext2", 100, 1800).GetComponent<Text>(), "losestext2", Text("losestext2", 100, 1750).GetComponent<Text>(),
                 "settingsbutton", UI("settingsbutton", 980, 1880), "MInvPanel", invPanel, "InvPanelQuit", UI("InvPanelQuit", 980, 100),
                 "countdowntext", UI("countdowntext", 540, 1250));
 
@@ -88,9 +88,9 @@ namespace Host
             }
             Add<MarbleMat_multi>(mat, "Highlight", highlight);
 
-            Add<ScoreManager_multi>(Label("ScoreManager_multi", 540, 1850).gameObject);
-            Add<ScoreManager_multi_P1>(Label("ScoreManager_multi_P1", 100, 1850).gameObject);
-            Add<ScoreManager_multi_P2>(Label("ScoreManager_multi_P2", 980, 1850).gameObject);
+            Add<ScoreManager_multi>(Text("ScoreManager_multi", 540, 1850));
+            Add<ScoreManager_multi_P1>(Text("ScoreManager_multi_P1", 100, 1850));
+            Add<ScoreManager_multi_P2>(Text("ScoreManager_multi_P2", 980, 1850));
             Add<CoinToss>(Obj("CoinToss"), "m_MessageText", message);
             Obj("GameManager").AddComponent<GameManager>();
             Add<GameSetup>(Obj("GameSetup"), "spawnPoints", new[] { Point("spawnPoints1", -3f, -12f, null).transform, Point("spawnPoints2", 3f, 12f, null).transform });
@@ -152,40 +152,6 @@ namespace Host
             GameObject go = Obj(name, parent);
             go.transform.position = new Vector3(x, 0.5f, z);
             return go;
-        }
-
-        /// <summary>The collection's slots, locked and unlocked, for the score, five-out and bag awards (8, 4 and 88).</summary>
-        static MarbleAchSel AchSel(Transform panel)
-        {
-            GameObject go = Obj("MarbleAchSel", panel);
-            MarbleAchSel sel = go.AddComponent<MarbleAchSel>();
-            string[] kinds = { "Score", "5x", "Ach" };
-            int[] sizes = { 8, 4, 88 };
-            for (int k = 0; k < 3; k++)
-            {
-                Image[] locked = new Image[sizes[k]], open = new Image[sizes[k]];
-                Text[] lockText = new Text[sizes[k]], openText = new Text[sizes[k]];
-                for (int n = 0; n < sizes[k]; n++)
-                {
-                    string slot = kinds[k] + (n + 1);
-                    locked[n] = Obj("LockedSlot" + slot, go.transform).AddComponent<Image>();
-                    open[n] = Obj("Slot" + slot, go.transform).AddComponent<Image>();
-                    open[n].enabled = false;
-                    lockText[n] = Obj("Lock" + slot + "Text", go.transform).AddComponent<Text>();
-                    openText[n] = Obj("Unlock" + slot + "Text", go.transform).AddComponent<Text>();
-                    openText[n].enabled = false;
-                }
-                Set(sel, "LockedSlot" + kinds[k], locked);
-                Set(sel, "Slot" + kinds[k], open);
-                Set(sel, "Lock" + kinds[k] + "Text", lockText);
-                Set(sel, "Unlock" + kinds[k] + "Text", openText);
-            }
-            return sel;
-        }
-
-        static Text Label(string name, float x, float y)
-        {
-            return UI(name, x, y).AddComponent<Text>();
         }
     }
 }

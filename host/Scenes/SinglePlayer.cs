@@ -142,24 +142,7 @@ namespace Host
                 highlights[i] = Slot("Highlight" + i, panel.transform, false);
             }
             Add<MarbleMat>(UI("MarbleMat", 540, 960, panel.transform), "PlayerMarble", marble, "RedInner", inner, "Highlight", highlights);
-            MarbleAchSel achSel = Add<MarbleAchSel>(UI("MarbleAchSel", 540, 960, panel.transform));
-            foreach ((string kind, int count) in new[] { ("Score", 8), ("5x", 4), ("Ach", 88) })
-            {
-                Image[] locked = new Image[count], unlocked = new Image[count];
-                Text[] lockText = new Text[count], unlockText = new Text[count];
-                for (int i = 0; i < count; i++)
-                {
-                    locked[i] = Slot("LockedSlot" + kind + (i + 1), panel.transform, true);
-                    unlocked[i] = Slot("Slot" + kind + (i + 1), panel.transform, false);
-                    lockText[i] = Text("Lock" + kind + "Text" + (i + 1), 0, 0, panel.transform).GetComponent<Text>();
-                    unlockText[i] = Text("Unlock" + kind + "Text" + (i + 1), 0, 0, panel.transform).GetComponent<Text>();
-                    unlockText[i].enabled = false;
-                }
-                Set(achSel, "LockedSlot" + kind, locked);
-                Set(achSel, "Slot" + kind, unlocked);
-                Set(achSel, "Lock" + kind + "Text", lockText);
-                Set(achSel, "Unlock" + kind + "Text", unlockText);
-            }
+            MarbleAchSel achSel = AchSel(panel.transform);
             GameObject filling = UI("filling", 100, 1700);
             filling.AddComponent<Image>().fillAmount = 0f;
 
@@ -206,6 +189,30 @@ namespace Host
             GameObject go = UI(name, x, y, parent);
             go.AddComponent<Text>();
             return go;
+        }
+
+        /// <summary>MarbleAchSel with its locked and unlocked slots for the score, five-out and bag awards (8, 4 and 88).</summary>
+        static MarbleAchSel AchSel(Transform panel)
+        {
+            MarbleAchSel sel = Add<MarbleAchSel>(UI("MarbleAchSel", 540, 960, panel));
+            foreach ((string kind, int count) in new[] { ("Score", 8), ("5x", 4), ("Ach", 88) })
+            {
+                Image[] locked = new Image[count], unlocked = new Image[count];
+                Text[] lockText = new Text[count], unlockText = new Text[count];
+                for (int i = 0; i < count; i++)
+                {
+                    locked[i] = Slot("LockedSlot" + kind + (i + 1), panel, true);
+                    unlocked[i] = Slot("Slot" + kind + (i + 1), panel, false);
+                    lockText[i] = Text("Lock" + kind + "Text" + (i + 1), 0, 0, panel).GetComponent<Text>();
+                    unlockText[i] = Text("Unlock" + kind + "Text" + (i + 1), 0, 0, panel).GetComponent<Text>();
+                    unlockText[i].enabled = false;
+                }
+                Set(sel, "LockedSlot" + kind, locked);
+                Set(sel, "Slot" + kind, unlocked);
+                Set(sel, "Lock" + kind + "Text", lockText);
+                Set(sel, "Unlock" + kind + "Text", unlockText);
+            }
+            return sel;
         }
 
         /// <summary>A slot image in the bag, shown or not.</summary>
