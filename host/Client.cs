@@ -33,6 +33,7 @@ namespace Host
             Engine.SceneLoaded += scene => Print("scene " + scene);
             Scenes.RegisterPrefabs();
             Engine.LoadNow(startScene ?? Scenes.Names[0]);
+            Frame();
         }
 
         /// <summary>Prints a line as this phone's; a line that repeats frame after frame (a script error each Update) prints once.</summary>
@@ -94,11 +95,10 @@ namespace Host
                         Engine.SendToObject(Find(w[1]), "OnTriggerExit", Collider(Find(w[2])));
                         return true;
                     case "collide":
-                        Engine.SendToObject(Find(w[1]), "OnCollisionEnter", Collision.With(Find(w[2])));
+                        Engine.SendToObject(Find(w[1]), "OnCollisionEnter", Collision.With(Collider(Find(w[2]))));
                         return true;
                     case "quit":
                         Application.Quit();
-                        Print("quit");
                         return true;
                 }
                 Print("unknown command: " + line);
@@ -114,6 +114,10 @@ namespace Host
             catch (FormatException)
             {
                 Print("bad number: " + line);
+            }
+            catch (InvalidCastException)
+            {
+                Print("bad argument: " + line);
             }
             catch (ArgumentException e)
             {
@@ -152,7 +156,7 @@ namespace Host
             return go;
         }
 
-        /// <summary>What a UI control calls: a public method (or settable property) of a component on the named object.</summary>
+        /// <summary>What a UI control calls: a public instance method (or property setter) of a component on the named object; `""` passes an empty field.</summary>
         static void Click(GameObject go, string target, string arg)
         {
             int dot = target.LastIndexOf('.');
@@ -166,28 +170,24 @@ namespace Host
             {
                 throw new HostError(go.name + " has no " + typeName);
             }
-            MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == member && x.GetParameters().Length == (arg == null ? 0 : 1));
-            PropertyInfo p = c.GetType().GetProperty(member);
-            FieldInfo f = c.GetType().GetField(member);
-            Type argType = m != null ? (arg == null ? null : m.GetParameters()[0].ParameterType) : p != null ? p.PropertyType : f?.FieldType;
-            if (m == null && (arg == null || p == null && f == null))
+            BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
+            MethodInfo m = c.GetType().GetMethods(flags).FirstOrDefault(x => x.Name == member && x.GetParameters().Length == (arg == null ? 0 : 1));
+            PropertyInfo p = c.GetType().GetProperty(member, flags);
+            if (m == null && (arg == null || p == null || p.GetSetMethod() == null))
             {
                 throw new HostError(typeName + " has no public " + member + (arg == null ? "()" : "(ARG)"));
             }
-            object value = arg == null ? null : Convert.ChangeType(arg, argType, CultureInfo.InvariantCulture);
+            Type argType = m != null ? (arg == null ? null : m.GetParameters()[0].ParameterType) : p.PropertyType;
+            object value = arg == null ? null : Convert.ChangeType(arg == "\"\"" ? "" : arg, argType, CultureInfo.InvariantCulture);
             try
             {
                 if (m != null)
                 {
                     m.Invoke(c, arg == null ? null : new[] { value });
                 }
-                else if (p != null)
-                {
-                    p.SetValue(c, value);
-                }
                 else
                 {
-                    f.SetValue(c, value);
+                    p.SetValue(c, value);
                 }
             }
             catch (TargetInvocationException e)

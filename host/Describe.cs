@@ -20,6 +20,10 @@ namespace Host
                 sb.Append(" tag=").Append(go.tag);
             }
             sb.Append(" pos=").Append(Value(go.transform.position));
+            if (go.transform.localScale != Vector3.one)
+            {
+                sb.Append(" scale=").Append(Value(go.transform.localScale));
+            }
             Vector3? screen = Screen(go);
             if (screen.HasValue)
             {

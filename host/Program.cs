@@ -10,19 +10,19 @@ namespace Host
         {
             string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".marbles");
             string scene = null;
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            for (int i = 0; i < args.Length; i += 2)
             {
-                if (args[i] == "--data")
+                if (args[i] == "--data" && i + 1 < args.Length)
                 {
                     data = args[i + 1];
                 }
-                else if (args[i] == "--scene")
+                else if (args[i] == "--scene" && i + 1 < args.Length && Array.IndexOf(Scenes.Names, args[i + 1]) >= 0)
                 {
                     scene = args[i + 1];
                 }
                 else
                 {
-                    Console.Error.WriteLine("usage: host [--data DIR] [--scene NAME]");
+                    Console.Error.WriteLine("usage: host [--data DIR] [--scene NAME]\nscenes: " + string.Join(", ", Scenes.Names));
                     return 2;
                 }
             }

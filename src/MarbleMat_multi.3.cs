@@ -34,9 +34,8 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
         // every CollectNN.
         DeHighlight(21);
         // The string must match the [PunRPC] method name exactly, or the call cannot be delivered.
-        // AllBuffered runs the method on this client too, and stores it for players who join
-        // later. Each further skin choice adds another buffered call.
-        PV.RPC("RpcCollect22", RpcTarget.AllBuffered);
+        // RpcTarget.Others leaves out this client, which has already styled index 0.
+        PV.RPC("RpcCollect22", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect22() {
@@ -55,8 +54,8 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     }
 
     /// <summary>
-    /// Skin 23 ("Lemondrop"), with the same pattern: element 0 locally, then a buffered RPC for
-    /// element 1.
+    /// Skin 23 ("Lemondrop"), with the same pattern: element 0 locally, then an RPC to the other
+    /// client for element 1.
     /// </summary>
     public void Collect23() {
     PV = GetComponent<PhotonView>();
@@ -72,7 +71,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
         // DeHighlight(22) for skin 23, keeping the minus-one offset.
         DeHighlight(22);
         // Must name RpcCollect23 exactly.
-        PV.RPC("RpcCollect23", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect23", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect23() {
@@ -105,7 +104,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
         DeHighlight(23);
         // Must name RpcCollect24 exactly.
-        PV.RPC("RpcCollect24", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect24", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect24() {
@@ -136,7 +135,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
         DeHighlight(24);
         // Must name RpcCollect25 exactly.
-        PV.RPC("RpcCollect25", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect25", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect25() {
@@ -168,7 +167,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
         DeHighlight(25);
         // Must name RpcCollect26 exactly.
-        PV.RPC("RpcCollect26", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect26", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect26() {
@@ -200,7 +199,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.95f;
         DeHighlight(26);
         // Must name RpcCollect27 exactly.
-        PV.RPC("RpcCollect27", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect27", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect27() {
@@ -231,7 +230,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.8f;
         DeHighlight(27);
         // Must name RpcCollect28 exactly.
-        PV.RPC("RpcCollect28", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect28", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect28() {
@@ -262,7 +261,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.88f;
         DeHighlight(28);
         // Must name RpcCollect29 exactly.
-        PV.RPC("RpcCollect29", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect29", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect29() {
@@ -293,7 +292,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.9f;
         DeHighlight(29);
         // Must name RpcCollect30 exactly.
-        PV.RPC("RpcCollect30", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect30", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect30() {
@@ -324,7 +323,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.91f;
         DeHighlight(30);
         // Must name RpcCollect31 exactly.
-        PV.RPC("RpcCollect31", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect31", RpcTarget.Others);
     }
     [PunRPC]
     public void RpcCollect31() {
@@ -356,6 +355,6 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.91f;
         // DeHighlight(31) for skin 32, keeping the minus-one offset.
         DeHighlight(31);
-        PV.RPC("RpcCollect32", RpcTarget.AllBuffered);
+        PV.RPC("RpcCollect32", RpcTarget.Others);
     }
 }

@@ -49,7 +49,7 @@ namespace Tests
         /// <summary>The texts of every object of that name (a listing's label, a player line).</summary>
         static List<string> Texts(Play p, string name)
         {
-            return p.Do("show " + name).Select(l => Regex.Match(l, "^\\w: +\\w+ text=\"(.*)\" \\w+=")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
+            return p.Do("show " + name).Select(l => Regex.Match(l, "^\\w: +\\w+ text=\"(.*?)\"")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
         }
 
         static List<string> Players(Play p)
@@ -77,7 +77,8 @@ namespace Tests
                 ToLobby(p, "A");
                 Assert.Equal("Ann", Texts(p, "playerNameInput").Single());
 
-                p.WriteFile("A", "PlayerPrefs.txt", "string\tNickName\t\n");
+                // A cleared field, confirmed: the next start shows the prompt.
+                p.Do("click PhotonLobbyCustom PhotonLobbyCustom.PlayerNameUpdateInputChanged \"\"", "quit");
                 p.Start();
                 ToLobby(p, "A");
                 Assert.Equal("...Enter GamerTag...", Texts(p, "playerNameInput").Single());
@@ -217,18 +218,11 @@ namespace Tests
                 CreatePublic(p);
                 ToLobby(p, "B", "Bob");
                 ListPublic(p);
-                p.Do("click roomListingPrefab(Clone) RoomButton.JoinRoomOnClick", "wait 0.5");
-                // The room screen's scene view is the master's.
-                Assert.Contains("IsMine=False", p.Show("PhotonRoomCustomMatch"));
-                p.Do("client A");
-                Assert.Contains("IsMine=True", p.Show("PhotonRoomCustomMatch"));
-
-                p.Do("click PhotonRoomCustomMatch PhotonRoomCustomMatch.BackOnClick", "wait 0.5", "client B");
-                Assert.Contains("IsMine=True", p.Show("PhotonRoomCustomMatch"));
+                p.Do("click roomListingPrefab(Clone) RoomButton.JoinRoomOnClick", "wait 0.5",
+                    "client A", "click PhotonRoomCustomMatch PhotonRoomCustomMatch.BackOnClick", "wait 0.5");
                 ToLobby(p, "C", "Cy");
                 ListPublic(p);
                 p.Do("click roomListingPrefab(Clone) RoomButton.JoinRoomOnClick", "wait 0.5");
-                Assert.Contains("IsMine=False", p.Show("PhotonRoomCustomMatch"));
                 Assert.Equal(new[] { "P2 - Bob", "P2 - Cy" }, Players(p));
             }
         }

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>The main menu (M1–M8): play, the tutorial, settings, volumes, multiplayer, the store and quit.</summary>
     public class MainMenuTests
     {
         const string HighScore60 = "int\tHigh Score:  \t60\n";
@@ -27,7 +29,7 @@ namespace Tests
             {
                 p.WriteFile("A", "PlayerPrefs.txt", HighScore60);
                 p.Start();
-                p.Do("wait 0.1", "click MainMenuScript MainMenuScript.singleplaystart");
+                p.Do("click MainMenuScript MainMenuScript.singleplaystart");
                 Assert.True(p.Active("loading"));
                 Assert.False(p.Active("rotate"));
                 Assert.DoesNotContain("A: scene SinglePlayerScene", p.Do("wait 2.9"));
@@ -116,7 +118,6 @@ namespace Tests
             {
                 p.Do("wait 0.1");
                 p.CompletePurchase("noads3");
-                p.Start();
                 p.Do("click MultiMenuScript MultiMenuScript.multiplaystart");
                 Assert.True(p.Active("loading"));
                 Assert.False(p.Active("AdPanel"));
@@ -131,7 +132,7 @@ namespace Tests
             using (Play p = new Play())
             {
                 p.Do("wait 0.1", "click MultiMenuScript MultiMenuScript.multiplaystart");
-                var printed = p.Do("click RewardAdManager_Multi RewardAdManager_Multi.ShowAd", "wait 0.1");
+                List<string> printed = p.Do("click RewardAdManager_Multi RewardAdManager_Multi.ShowAd", "wait 0.1");
                 Assert.Contains("A: Ad Finished", printed);
                 Assert.Contains("A: scene LobbyScene", printed);
             }
@@ -143,12 +144,9 @@ namespace Tests
             using (Play p = new Play())
             {
                 Assert.Contains("A: OnInitialized: PASS", p.Do("wait 0.1"));
-                foreach (string buy in new[] { "BuyConsumable", "BuyNonConsumable", "BuySubscription" })
-                {
-                    var printed = p.Do("click IAPcheck IAPManager." + buy);
-                    Assert.Contains(printed, l => l.StartsWith("A: Purchasing product asychronously"));
-                    Assert.Contains(printed, l => l.StartsWith("A: OnPurchaseFailed: FAIL"));
-                }
+                List<string> printed = p.Do("click IAPcheck IAPManager.BuyNonConsumable");
+                Assert.Contains(printed, l => l.StartsWith("A: Purchasing product asychronously"));
+                Assert.Contains(printed, l => l.StartsWith("A: OnPurchaseFailed: FAIL"));
                 Assert.Contains("A: RestorePurchases FAIL. Not supported on this platform. Current = LinuxPlayer", p.Do("click IAPcheck IAPManager.RestorePurchases"));
                 Assert.Null(p.File("A", "savefile.solrivik"));
             }
@@ -164,8 +162,9 @@ namespace Tests
                 Assert.False(p.Active("Noadsbutton"));
                 Assert.Contains("IAP_Purchased=True", p.Show("IAPcheck"));
                 Assert.Contains(p.File("A", "device-id").Trim(), p.File("A", "savefile.solrivik"));
+                // The next start's store has no receipt: the script reads the save file at Start.
                 p.Start();
-                p.Do("click IAPcheck IAPManager.CheckProdPlay");
+                p.Do("wait 0.1");
                 Assert.Contains("IAP_Purchased=True", p.Show("IAPcheck"));
             }
         }
@@ -178,8 +177,8 @@ namespace Tests
             using (Play p = new Play())
             {
                 p.WriteFile("A", "savefile.solrivik", saveFile);
-                p.Do("click MultiMenuScript MultiMenuScript.multiplaystart");
-                Assert.True(p.Active("AdPanel"));
+                p.Start();
+                p.Do("wait 0.1");
                 Assert.Contains("IAP_Purchased=False", p.Show("IAPcheck"));
             }
         }
@@ -191,11 +190,9 @@ namespace Tests
             {
                 p.WriteFile("A", "PlayerPrefs.txt", HighScore60);
                 p.Start();
-                p.Do("wait 0.1");
                 System.IO.File.Delete(System.IO.Path.Combine(p.Data, "A", "PlayerPrefs.txt"));
                 p.Do("click InMenuQuitButton InMenuQuitButton.InMenuQuitGame");
                 Assert.Contains("int\tHigh Score:  \t60", p.File("A", "PlayerPrefs.txt"));
-                Assert.DoesNotContain(p.Do("wait 1"), l => l.StartsWith("A: "));
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -163,16 +164,20 @@ namespace Tests
                 Assert.False(Circle(p, first));
                 Assert.Equal("5", Text(p, first, "m_MessageText"));
 
-                Shoot(p, second, false);
-                Assert.Equal(first, Turn(p));
-                Assert.True(Circle(p, first));
-
-                string score = first == "A" ? "ScoreManager_multi_P1" : "ScoreManager_multi_P2";
-                Shoot(p, first, false, 1, 2);
-                Assert.Equal("9", Text(p, "A", score));
-                Assert.Equal("9", Text(p, "B", score));
-                Assert.Equal(first, Turn(p));
-                Assert.True(Circle(p, first));
+                // Each player in turn knocks two out (banked, the turn kept), then misses (the turn passes).
+                foreach (string shooter in new[] { second, first })
+                {
+                    int from = shooter == second ? 1 : 3;
+                    string score = shooter == "A" ? "ScoreManager_multi_P1" : "ScoreManager_multi_P2";
+                    Shoot(p, shooter, false, from, from + 1);
+                    Assert.Equal("9", Text(p, "A", score));
+                    Assert.Equal("9", Text(p, "B", score));
+                    Assert.Equal(shooter, Turn(p));
+                    Assert.True(Circle(p, shooter));
+                    Shoot(p, shooter, false);
+                    Assert.Equal(Other(shooter), Turn(p));
+                    Assert.True(Circle(p, Other(shooter)));
+                }
                 Assert.False(Errors(p));
             }
         }
@@ -200,6 +205,9 @@ namespace Tests
                 Assert.Equal(new[] { 1, 0 }, Record(p, "A"));
                 Assert.Equal(new[] { 0, 1 }, Record(p, "B"));
                 Assert.False(Errors(p));
+                List<string> lines = p.Do("client A", "click MainMenuButton MainMenu.GotoMainMenu", "wait 0.5");
+                Assert.Contains("A: scene MainMenu", lines);
+                Assert.Contains("B: scene OfflineS", lines);
 
                 // The next match reads the records back: each phone shows the other's.
                 p.Start();
@@ -216,11 +224,13 @@ namespace Tests
             using (Play p = new Play())
             {
                 ToMatch(p);
-                p.Do("client A", "click MarbleMat_multi MarbleMat_multi.Collect2", "wait 0.1");
-                Assert.Contains("sharedMaterial=Divino", Mine(p, "A"));
-                Assert.DoesNotContain("Divino", Mine(p, "B"));
-                Assert.Contains("sharedMaterial=Divino", Show(p, "B", "PlayerMarble(Clone)"));
-                Assert.Contains("Image fillAmount", Show(p, "A", "Highlight2"));
+                p.Do("client A", "click MarbleMat_multi MarbleMat_multi.Collect23", "wait 0.1");
+                string mine = Mine(p, "A");
+                Assert.Contains("sharedMaterial=Lemondrop", mine);
+                Assert.DoesNotContain("Lemondrop", Show(p, "A", "PlayerMarble(Clone)").Substring(mine.Length));
+                Assert.DoesNotContain("Lemondrop", Mine(p, "B"));
+                Assert.Contains("sharedMaterial=Lemondrop", Show(p, "B", "PlayerMarble(Clone)"));
+                Assert.Contains("Image fillAmount", Show(p, "A", "Highlight23"));
                 Assert.False(Errors(p));
             }
         }
@@ -233,7 +243,7 @@ namespace Tests
             using (Play p = new Play())
             {
                 ToMatch(p);
-                var lines = p.Do("client B", leave, "wait 0.5");
+                List<string> lines = p.Do("client B", leave, "wait 0.5");
                 Assert.Contains("A: scene OfflineS", lines);
                 Assert.Equal(1, Record(p, "A")[0]);
                 Assert.Equal(leave == "drop", lines.Contains("B: scene OfflineC"));
@@ -252,49 +262,51 @@ namespace Tests
                 Assert.Matches("^Player [12] starts$", Text(p, "A", "m_MessageText"));
                 Assert.Contains("PhotonView ViewID=1002 IsMine=False", Show(p, "B", "PlayerAvatar(Clone)"));
                 Assert.Contains("PhotonView ViewID=1002 IsMine=True", Show(p, "A", "PlayerAvatar(Clone)"));
-                Assert.Equal("True", Field(p, first, "TargetMarble_3", "IsMine"));
-                Assert.Equal("False", Field(p, Other(first), "TargetMarble_3", "IsMine"));
-                Shoot(p, first, false);
-                Assert.Equal("True", Field(p, Other(first), "TargetMarble_3", "IsMine"));
-                Assert.Equal("False", Field(p, first, "TargetMarble_3", "IsMine"));
-            }
-        }
-
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void Countdown_PassesTheTurnOnlyWhenNoShotWasTaken(bool shot)
-        {
-            using (Play p = new Play())
-            {
-                string first = ToMatch(p);
-                if (shot)
+                // The targets belong to the player whose turn it is: the starter's, then after a miss the other's.
+                foreach (string owner in new[] { first, Other(first) })
                 {
-                    Fire(p, first);
+                    if (owner != first)
+                    {
+                        Shoot(p, first, false);
+                    }
+                    for (int t = 1; t <= 6; t++)
+                    {
+                        Assert.Equal("True", Field(p, owner, "TargetMarble_" + t, "IsMine"));
+                        Assert.Equal("False", Field(p, Other(owner), "TargetMarble_" + t, "IsMine"));
+                    }
                 }
-                p.Do("wait 12");
-                Assert.Equal(shot ? first : Other(first), Turn(p));
             }
         }
 
-        [Theory]
-        [InlineData(false, 2)]
-        [InlineData(true, 2)]
-        [InlineData(true, 0)]
-        public void KnockOuts_BankToTheShooterAndAStopInsideRespawns(bool inside, int outs)
+        [Fact]
+        public void Countdown_DoesNotPassTheTurnOnceAShotIsTaken()
         {
             using (Play p = new Play())
             {
                 string first = ToMatch(p);
-                string bank = first == "A" ? "Marble1Bank" : "Marble2Bank";
-                Shoot(p, first, inside, Enumerable.Range(1, outs).ToArray());
-                Assert.Equal((7 + outs).ToString(), Field(p, Other(first), "MultiplayerManager", bank));
-                Assert.Equal(outs > 0, Pos(p, first, "TargetMarble_1") == "(-12, 0.5, -6)");
-                Assert.Equal(inside || outs == 0 ? Other(first) : first, Turn(p));
-                if (inside)
+                Fire(p, first);
+                p.Do("wait 12");
+                Assert.Equal(first, Turn(p));
+            }
+        }
+
+        [Theory]
+        [InlineData(2)]
+        [InlineData(0)]
+        public void KnockOuts_AStopInsideBanksToTheShooterRespawnsAndPassesTheTurn(int outs)
+        {
+            using (Play p = new Play())
+            {
+                string first = ToMatch(p);
+                foreach (string shooter in new[] { first, Other(first) })
                 {
-                    string spawn = first == "A" ? "(0, 0.5, -8)" : "(0, 0.5, 8)";
-                    Assert.Contains("pos=" + spawn, Mine(p, first));
+                    int from = shooter == first ? 1 : 3;
+                    string bank = shooter == "A" ? "Marble1Bank" : "Marble2Bank";
+                    Shoot(p, shooter, true, Enumerable.Range(from, outs).ToArray());
+                    Assert.Equal((7 + outs).ToString(), Field(p, Other(shooter), "MultiplayerManager", bank));
+                    Assert.Equal(outs > 0, Pos(p, shooter, "TargetMarble_" + from) == (from == 1 ? "(-12, 0.5, -6)" : "(-12, 0.5, 0)"));
+                    Assert.Equal(Other(shooter), Turn(p));
+                    Assert.Contains("pos=" + (shooter == "A" ? "(0, 0.5, -8)" : "(0, 0.5, 8)"), Mine(p, shooter));
                 }
             }
         }

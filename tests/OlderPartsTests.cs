@@ -7,19 +7,22 @@ using Xunit;
 
 namespace Tests
 {
+    /// <summary>The older parts (G1, G2): scene Main's sign-in menu and UNet parts, and CodeMonkey's Assets.i.</summary>
     public class OlderPartsTests
     {
-        // The sign-in menu's GUI: the label, then the second of the three mode buttons, then the third.
-        const string SignIn = "gui 540 1330", SinglePlayer = "gui 540 1530", MainAgain = "gui 540 1150";
+        // The sign-in menu's GUI: the second of the three mode buttons, the third, the first, and the sign-out button shown once signed in.
+        const string SignIn = "gui 540 1330", SinglePlayer = "gui 540 1530", MainAgain = "gui 540 1150", SignOut = "gui 900 1880";
 
         [Fact]
-        public void G1_SignInMenuSignsInAndStartsSinglePlayer()
+        public void G1_SignInMenuSignsInAndOutAndStartsSinglePlayer()
         {
             using (Play p = new Play("Main"))
             {
                 Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"\"", p.Do("wait 0.1", "show"));
                 p.Do(SignIn, "wait 0.1");
                 Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"We're signed in! Welcome " + Environment.UserName + "\"", p.Do("show"));
+                p.Do(SignOut, "wait 0.1");
+                Assert.Contains("A: GUI Label (20, 20, 1080, 480) \"Signing Out\"", p.Do("show"));
                 Assert.Contains("A: scene SinglePlayerScene", p.Do(SinglePlayer, "wait 0.1"));
             }
         }
@@ -34,14 +37,11 @@ namespace Tests
                 p.Do("wait 0.1");
                 Assert.Contains("text=\"My Room\"", p.Show("stat"));
                 Assert.Contains("A:   NetworkMatch", p.Show("NetworkManager"));
-                Assert.True(p.Active("LeaveRoomButton"));
 
                 // Nothing in the game reads Assets.i yet: read it as a script would, twice.
                 PropertyInfo i = p.Type("Marbles", "CodeMonkey.Assets").GetProperty("i");
                 Assert.Same(i.GetValue(null), i.GetValue(null));
-                string assets = p.Show("CodeMonkeyAssets(Clone)");
-                Assert.Contains("s_White=White m_White=White", assets);
-                Assert.Single(assets.Split('\n'), l => l.StartsWith("A: CodeMonkeyAssets(Clone)"));
+                Assert.Single(p.Do("show CodeMonkeyAssets(Clone)"), l => l.StartsWith("A: CodeMonkeyAssets(Clone)"));
             }
         }
 

@@ -136,7 +136,7 @@ namespace Tests
             {
                 if (has == "purchase")
                 {
-                    p.CompletePurchase("noads3", "IAPManager");
+                    p.CompletePurchase("noads3");
                 }
                 else
                 {

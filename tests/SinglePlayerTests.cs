@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -90,7 +91,7 @@ namespace Tests
             {
                 p.Do("touch 540 960 began", "wait 0.05", "touch 540 810 moved", "wait 0.05");
                 Assert.Equal("True", Value(p, "PlayerMarble", "mouseDragging"));
-                var drag = p.Do("show");
+                List<string> drag = p.Do("show");
                 Assert.Contains(drag, l => l.Contains("GUI Box") && l.EndsWith("\" 20\""));
                 Assert.Contains(drag, l => l.Contains("GUI DrawTexture") && l.EndsWith("AimMarker"));
                 string glow = Value(p, "Circle", "material");
@@ -100,6 +101,20 @@ namespace Tests
                 Assert.Equal("(0, 0, 20)", Value(p, "PlayerMarble", "velocity"));
                 Assert.False(p.Active("Circle"));
                 Assert.NotEqual(glow, Value(p, "Circle", "material"));
+            }
+        }
+
+        [Fact]
+        public void AHitOnAnythingButTheGroundSoundsAndShowsTheEffect()
+        {
+            using (Play p = Game())
+            {
+                p.Do("collide PlayerMarble plane");
+                Assert.DoesNotContain("isPlaying=True", p.Show("PlayerMarble"));
+                Assert.False(p.Active("HitVFX(Clone)"));
+                p.Do("collide PlayerMarble TargetMarble_1");
+                Assert.Contains("isPlaying=True", p.Show("PlayerMarble"));
+                Assert.True(p.Active("HitVFX(Clone)"));
             }
         }
 
@@ -272,7 +287,7 @@ namespace Tests
         {
             using (Play p = Game())
             {
-                p.CompletePurchase("noads3", "IAPManager");
+                p.CompletePurchase("noads3");
                 for (int strike = 1; strike <= 3; strike++)
                 {
                     Assert.True(p.Active("PlayerMarble"));

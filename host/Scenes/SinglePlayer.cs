@@ -47,7 +47,8 @@ namespace Host
         static void SinglePlayerScene()
         {
             UI("Canvas", 540, 960).tag = "Canvas";
-            GameObject plane = Obj("plane");
+            GameObject plane = Obj("plane", null, true, "Plane");
+            plane.AddComponent<Collider>();
             GameObject park = Obj("ParkScene", null, false);
 
             // The ring: a trigger whose renderer turns green at a knock-out, with the spawn points inside.

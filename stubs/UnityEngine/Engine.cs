@@ -578,9 +578,10 @@ namespace UnityEngine.StandIn
 
         // ---- the frame
 
-        /// <summary>Runs one frame of 1/60 s: Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, then destruction and scene loads.</summary>
+        /// <summary>Runs one frame of 1/60 s: a scene asked for between frames, Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI, then destruction and scene loads.</summary>
         public static void Frame()
         {
+            LoadPending();
             FrameCount++;
             Time.Advance(FrameTime);
             RunStarts();
@@ -652,6 +653,11 @@ namespace UnityEngine.StandIn
                     DestroyNow(d.Key);
                 }
             }
+            LoadPending();
+        }
+
+        static void LoadPending()
+        {
             if (pendingScene != null)
             {
                 string scene = pendingScene;
@@ -688,7 +694,7 @@ namespace UnityEngine.StandIn
             Activate(objects.Skip(first).Where(g => g.transform.parentValue == null).ToList());
         }
 
-        /// <summary>Application.Quit: OnApplicationQuit on every running script, the scene torn down, then PlayerPrefs saved.</summary>
+        /// <summary>Application.Quit: OnApplicationQuit on every running script, the scene torn down, then PlayerPrefs saved; prints `quit`.</summary>
         internal static void Quit()
         {
             if (QuitRequested)
@@ -706,6 +712,7 @@ namespace UnityEngine.StandIn
                 DestroyNow(go);
             }
             PlayerPrefs.Save();
+            WriteLog("quit");
         }
     }
 }

@@ -67,9 +67,9 @@ namespace UnityEngine
         }
 
         /// <summary>The collision the host reports against the other object's collider.</summary>
-        public static Collision With(GameObject other)
+        public static Collision With(Collider other)
         {
-            return new Collision { collider = other.GetComponent<Collider>() };
+            return new Collision { collider = other };
         }
     }
 

@@ -1,7 +1,9 @@
-// Stand-in for Unity IAP (UnityEngine.Purchasing): a store that answers unpaid; products never carry a receipt.
+// Stand-in for Unity IAP (UnityEngine.Purchasing): a store that answers unpaid; a product carries a receipt only
+// after a test's own call completes its purchase.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine.StandIn;
 
 namespace UnityEngine.Purchasing
 {
@@ -95,7 +97,7 @@ namespace UnityEngine.Purchasing
         public ProductType type { get; private set; }
     }
 
-    // A store product: always on sale, never with a receipt.
+    // A store product: always on sale, with a receipt once its purchase is completed in this run.
     public class Product
     {
         public Product(ProductDefinition definition)
@@ -112,7 +114,7 @@ namespace UnityEngine.Purchasing
 
         public bool hasReceipt
         {
-            get { return false; }
+            get { return UnityPurchasing.purchased.Contains(definition.id); }
         }
     }
 
@@ -214,8 +216,12 @@ namespace UnityEngine.Purchasing
 
     public static class UnityPurchasing
     {
-        // Sets the store up at once: the listener's OnInitialized gets a controller holding the
-        // builder's products.
+        internal static readonly HashSet<string> purchased = new HashSet<string>();
+        static IStoreListener setUpFor;
+        static ProductCollection setUpWith;
+
+        // Sets the store up on the next frame: the listener's OnInitialized gets a controller holding
+        // the builder's products.
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             List<Product> products = new List<Product>();
@@ -223,8 +229,28 @@ namespace UnityEngine.Purchasing
             {
                 products.Add(new Product(d));
             }
-            listener.OnInitialized(new StoreController(listener, new ProductCollection(products)),
-                new ExtensionProvider());
+            long asked = Engine.FrameCount;
+            Action answer = null;
+            answer = () =>
+            {
+                if (Engine.FrameCount > asked)
+                {
+                    Engine.AfterStart -= answer;
+                    setUpFor = listener;
+                    setUpWith = new ProductCollection(products);
+                    listener.OnInitialized(new StoreController(listener, setUpWith), new ExtensionProvider());
+                }
+            };
+            Engine.AfterStart += answer;
+        }
+
+        // For a test's own call only: the product's purchase completes, so it has a receipt for the
+        // rest of this run, and the listener's ProcessPurchase is called.
+        internal static void CompletePurchase(string id)
+        {
+            Product product = setUpWith?.WithID(id) ?? throw new InvalidOperationException("the store is not set up with " + id);
+            purchased.Add(product.definition.id);
+            setUpFor.ProcessPurchase(new PurchaseEventArgs(product));
         }
 
         // Every purchase fails: the listener's OnPurchaseFailed is called at once.

@@ -17,8 +17,15 @@ namespace UnityEngine.UI
 
     public class Image : Graphic
     {
+        float fill = 1f;
         public Sprite sprite;
-        public float fillAmount = 1f;
+
+        /// <summary>Kept within 0 to 1, as the engine keeps it.</summary>
+        public float fillAmount
+        {
+            get { return fill; }
+            set { fill = Mathf.Clamp01(value); }
+        }
     }
 
     public class RawImage : Graphic

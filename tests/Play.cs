@@ -74,16 +74,11 @@ namespace Tests
             return go.GetType().GetMethod("GetComponent", new[] { typeof(Type) }).Invoke(go, new object[] { Type("Marbles", type) });
         }
 
-        /// <summary>A test's own call of IAPManager.ProcessPurchase, as the store calls it when a purchase completes.</summary>
-        public void CompletePurchase(string productId, string iapObject = "IAPcheck")
+        /// <summary>A test's own call to the store stand-in: the purchase of that product completes on the current phone.</summary>
+        public void CompletePurchase(string productId)
         {
-            Type productType = Type("UnityEngine", "UnityEngine.Purchasing.ProductType");
-            object definition = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.ProductDefinition"),
-                productId, Enum.Parse(productType, "NonConsumable"));
-            object product = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.Product"), definition);
-            object args = Activator.CreateInstance(Type("UnityEngine", "UnityEngine.Purchasing.PurchaseEventArgs"), product);
-            object iap = Component(iapObject, "IAPManager");
-            iap.GetType().GetMethod("ProcessPurchase").Invoke(iap, new[] { args });
+            Type("UnityEngine", "UnityEngine.Purchasing.UnityPurchasing").GetMethod("CompletePurchase", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { productId });
         }
 
         public void WriteFile(string phone, string name, string text)
