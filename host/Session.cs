@@ -31,11 +31,6 @@ namespace Host
             get { return current; }
         }
 
-        public Phone this[string name]
-        {
-            get { return phones[name]; }
-        }
-
         Phone Start(string name, string scene)
         {
             Phone phone = new Phone(name, System.IO.Path.Combine(dataDir, name), scene, cloud, output);
@@ -102,11 +97,9 @@ namespace Host
 
         /// <summary>The phone's Host.Client, inside its own load context.</summary>
         public readonly object Client;
-        public readonly string Name;
 
         internal Phone(string name, string dataDir, string startScene, PhotonCloud.Cloud cloud, Action<string> output)
         {
-            Name = name;
             context = new PhoneContext();
             Assembly host = context.LoadFromAssemblyPath(typeof(Phone).Assembly.Location);
             Type type = host.GetType("Host.Client");

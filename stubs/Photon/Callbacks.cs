@@ -44,10 +44,6 @@ namespace Photon.Pun
         {
         }
 
-        public virtual void OnCreatedRoom()
-        {
-        }
-
         public virtual void OnCreateRoomFailed(short returnCode, string message)
         {
         }
@@ -57,10 +53,6 @@ namespace Photon.Pun
         }
 
         public virtual void OnJoinRoomFailed(short returnCode, string message)
-        {
-        }
-
-        public virtual void OnLeftRoom()
         {
         }
 

@@ -173,7 +173,6 @@ namespace Photon.Pun
                     }
                     break;
                 case "CreatedRoom":
-                    Raise(c => c.OnCreatedRoom());
                     break;
                 case "CreateRoomFailed":
                     Raise(c => c.OnCreateRoomFailed((short)m[1], (string)m[2]));
@@ -185,7 +184,6 @@ namespace Photon.Pun
                     Joined(m);
                     break;
                 case "LeftRoom":
-                    Raise(c => c.OnLeftRoom());
                     break;
                 default:
                     if (Room != null)

@@ -75,7 +75,7 @@ namespace Photon.Pun
             return true;
         }
 
-        /// <summary>Creates a room (a null or empty name gets a generated one) and enters it: OnCreatedRoom, OnJoinedRoom.</summary>
+        /// <summary>Creates a room (a null or empty name gets a generated one) and enters it: OnJoinedRoom.</summary>
         public static bool CreateRoom(string roomName, RoomOptions roomOptions = null)
         {
             if (!Net.Ready("CreateRoom"))

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
-        public bool mute;
         public bool isPlaying { get; private set; }
 
         public void Play()
@@ -13,19 +12,9 @@ namespace UnityEngine
             isPlaying = true;
         }
 
-        public void Stop()
-        {
-            isPlaying = false;
-        }
-
         public void Pause()
         {
             isPlaying = false;
-        }
-
-        public void PlayOneShot(AudioClip clip)
-        {
-            isPlaying = true;
         }
     }
 }

@@ -96,16 +96,6 @@ namespace UnityEngine
         {
             Engine.StopCoroutine(routine);
         }
-
-        public void StopAllCoroutines()
-        {
-            Engine.StopCoroutines(this);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 
     public class YieldInstruction

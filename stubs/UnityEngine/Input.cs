@@ -16,10 +16,7 @@ namespace UnityEngine
     public struct Touch
     {
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
-        public int fingerId { get; set; }
-        public int tapCount { get; set; }
     }
 
     public static class Input
@@ -43,8 +40,7 @@ namespace UnityEngine
         /// <summary>The host's finger: touch 0 at a screen point in the given phase for the next frame.</summary>
         public static void SetTouch(Vector2 position, TouchPhase phase)
         {
-            Vector2 delta = touch.HasValue && phase != TouchPhase.Began ? position - touch.Value.position : Vector2.zero;
-            touch = new Touch { position = position, deltaPosition = delta, phase = phase, tapCount = 1 };
+            touch = new Touch { position = position, phase = phase };
         }
 
         /// <summary>After a frame, began and moved become stationary and ended lifts the finger.</summary>
@@ -62,7 +58,6 @@ namespace UnityEngine
             else
             {
                 t.phase = TouchPhase.Stationary;
-                t.deltaPosition = Vector2.zero;
                 touch = t;
             }
         }

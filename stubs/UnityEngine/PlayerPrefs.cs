@@ -82,11 +82,6 @@ namespace UnityEngine
             return Prefs.ContainsKey(key);
         }
 
-        public static void DeleteKey(string key)
-        {
-            Prefs.Remove(key);
-        }
-
         public static void Save()
         {
             Directory.CreateDirectory(Application.persistentDataPath);

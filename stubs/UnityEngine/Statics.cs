@@ -29,8 +29,6 @@ namespace UnityEngine
 
         public static float timeScale = 1f;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float fixedDeltaTime = Engine.FixedStep;
 
         public static float deltaTime
@@ -38,15 +36,8 @@ namespace UnityEngine
             get { return inFixedStep ? fixedDeltaTime : scaledDelta; }
         }
 
-        public static int frameCount
-        {
-            get { return (int)Engine.FrameCount; }
-        }
-
         internal static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
-            unscaledTime += dt;
             scaledDelta = dt * timeScale;
             time += scaledDelta;
         }
@@ -190,18 +181,6 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
-    }
-
-    public enum LoadSceneMode
-    {
-        Single,
-        Additive
-    }
-
     public static class SceneManager
     {
         public static void LoadScene(string sceneName)
@@ -222,11 +201,6 @@ namespace UnityEngine.SceneManagement
                 return;
             }
             Engine.RequestScene(Engine.BuildScenes[sceneBuildIndex]);
-        }
-
-        public static Scene GetActiveScene()
-        {
-            return new Scene { name = Engine.activeScene, buildIndex = Array.IndexOf(Engine.BuildScenes, Engine.activeScene) };
         }
     }
 }

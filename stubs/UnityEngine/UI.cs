@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI: Text, Image, RawImage, Button, Slider and InputField, keeping what they show.
+// Stand-in for UnityEngine.UI: Text, Image, RawImage, Slider and InputField, keeping what they show.
 using UnityEngine.Events;
 
 namespace UnityEngine.UI
@@ -29,15 +29,6 @@ namespace UnityEngine.UI
     public class Selectable : MonoBehaviour
     {
         public bool interactable = true;
-    }
-
-    public class Button : Selectable
-    {
-        public class ButtonClickedEvent : UnityEvent
-        {
-        }
-
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
     public class Slider : Selectable
@@ -75,7 +66,6 @@ namespace UnityEngine.UI
 
         string current = "";
         public OnChangeEvent onValueChanged = new OnChangeEvent();
-        public OnChangeEvent onEndEdit = new OnChangeEvent();
 
         public string text
         {
