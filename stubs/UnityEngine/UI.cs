@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI: Text, Image, RawImage, Button, Slider and InputField, keeping what they show.
+// Stand-in for UnityEngine.UI: Text, Image, RawImage, Slider and InputField, keeping what they show.
 using UnityEngine.Events;
 
 namespace UnityEngine.UI
@@ -38,15 +38,6 @@ namespace UnityEngine.UI
         public bool interactable = true;
     }
 
-    public class Button : Selectable
-    {
-        public class ButtonClickedEvent : UnityEvent
-        {
-        }
-
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
-    }
-
     public class Slider : Selectable
     {
         public class SliderEvent : UnityEvent<float>
@@ -82,7 +73,6 @@ namespace UnityEngine.UI
 
         string current = "";
         public OnChangeEvent onValueChanged = new OnChangeEvent();
-        public OnChangeEvent onEndEdit = new OnChangeEvent();
 
         public string text
         {
