@@ -1,4 +1,4 @@
-// Stands in for the Photon cloud's servers: rooms, the lobby's room list, and the events passed between the clients of one host run.
+// Stand-in for the Photon cloud's servers: rooms, the lobby's room list, and the events passed between the clients of one host run.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stands in for one phone's link to the Photon cloud: the operations it sends and the inbox of what comes back.
+// Stand-in for one phone's link to the Photon cloud: the operations it sends and the inbox of what comes back.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -33,12 +33,7 @@ namespace UnityEngine.UI
         public Texture texture;
     }
 
-    public class Selectable : MonoBehaviour
-    {
-        public bool interactable = true;
-    }
-
-    public class Slider : Selectable
+    public class Slider : MonoBehaviour
     {
         public class SliderEvent : UnityEvent<float>
         {
@@ -65,27 +60,14 @@ namespace UnityEngine.UI
         }
     }
 
-    public class InputField : Selectable
+    public class InputField : MonoBehaviour
     {
-        public class OnChangeEvent : UnityEvent<string>
-        {
-        }
-
         string current = "";
-        public OnChangeEvent onValueChanged = new OnChangeEvent();
 
         public string text
         {
             get { return current; }
-            set
-            {
-                string v = value ?? "";
-                if (v != current)
-                {
-                    current = v;
-                    onValueChanged.Invoke(v);
-                }
-            }
+            set { current = value ?? ""; }
         }
     }
 }
