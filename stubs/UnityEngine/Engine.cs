@@ -40,7 +40,6 @@ namespace UnityEngine.StandIn
         /// <summary>Raised after a scene is built, with its name.</summary>
         public static event Action<string> SceneLoaded;
         public static bool QuitRequested;
-        internal static string activeScene = "";
 
         public static void WriteLog(string line)
         {
@@ -679,7 +678,6 @@ namespace UnityEngine.StandIn
                 DestroyNow(go);
             }
             destroyQueue.RemoveAll(d => d.Key.destroyed);
-            activeScene = scene;
             int first = objects.Count;
             Loading = true;
             try
