@@ -9,6 +9,14 @@ namespace Tests
     {
         const string HighScore60 = "int\tHigh Score:  \t60\n";
 
+        /// <summary>The loading screen shows and the scene loads three seconds later.</summary>
+        static void LoadsAfterThreeSeconds(Play p, string scene)
+        {
+            Assert.True(p.Active("loading"));
+            Assert.DoesNotContain("A: scene " + scene, p.Do("wait 2.9"));
+            Assert.Contains("A: scene " + scene, p.Do("wait 0.2"));
+        }
+
         [Fact]
         public void M1_NewPlayerGetsTheTutorialAndTheMenuButtonsHide()
         {
@@ -30,10 +38,8 @@ namespace Tests
                 p.WriteFile("A", "PlayerPrefs.txt", HighScore60);
                 p.Start();
                 p.Do("click MainMenuScript MainMenuScript.singleplaystart");
-                Assert.True(p.Active("loading"));
                 Assert.False(p.Active("rotate"));
-                Assert.DoesNotContain("A: scene SinglePlayerScene", p.Do("wait 2.9"));
-                Assert.Contains("A: scene SinglePlayerScene", p.Do("wait 0.2"));
+                LoadsAfterThreeSeconds(p, "SinglePlayerScene");
             }
         }
 
@@ -119,10 +125,8 @@ namespace Tests
                 p.Do("wait 0.1");
                 p.CompletePurchase("noads3");
                 p.Do("click MultiMenuScript MultiMenuScript.multiplaystart");
-                Assert.True(p.Active("loading"));
                 Assert.False(p.Active("AdPanel"));
-                Assert.DoesNotContain("A: scene LobbyScene", p.Do("wait 2.9"));
-                Assert.Contains("A: scene LobbyScene", p.Do("wait 0.2"));
+                LoadsAfterThreeSeconds(p, "LobbyScene");
             }
         }
 
