@@ -988,7 +988,7 @@ public class MultiplayerManager : MonoBehaviour
             TargetMarble_2.transform.position = RingBoundary.GetComponent<RingManager_multi>().TMSpawnPoint2.transform.position;
             MarblePerPlayerinRing = 1;
         }
-        if (Marble1Bank == 2 || Marble2Bank == 2)
+        else if (Marble1Bank == 2 || Marble2Bank == 2)
         {
             TargetMarble_1.transform.position = RingBoundary.GetComponent<RingManager_multi>().TMSpawnPoint21.transform.position;
             TargetMarble_2.transform.position = RingBoundary.GetComponent<RingManager_multi>().TMSpawnPoint22.transform.position;

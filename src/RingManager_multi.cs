@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Multiplayer ring; both player flags are driven by how many objects carry the "Player" tag, not
-/// by which collider fired.
+/// Multiplayer ring; a player flag follows the collider that fired, as the first or second object
+/// carrying the "Player" tag.
 /// </summary>
 public class RingManager_multi : MonoBehaviour {
     public bool PlayerInside;      //stores a bool value that tells us if the trigger has been entered
@@ -89,25 +89,25 @@ public class RingManager_multi : MonoBehaviour {
     public Renderer rend;
 
     /// <summary>
-    /// Every trigger exit, whatever its tag, also runs the player flag updates below.
+    /// Every trigger exit, whatever its tag, also runs the player flag updates below; only the
+    /// player that left has its flag cleared.
     /// </summary>
     public void OnTriggerExit(Collider obj)
     {
 
         // The lookup runs on every exit; the order of the returned array is not tied to player one
-        // or player two.
+        // or player two. IndexOf gives -1 for an object that is not a player, with any number of
+        // players.
         GameObject[] Players = GameObject.FindGameObjectsWithTag("Player");
         if (obj.gameObject.CompareTag("Player"))
         {
             PlayerInside = false;
         }
-        // With no "Player" objects Players[0] is out of range, and with only one Players[1] is; in
-        // either case the rest of this method does not run.
-        if (Players[0])
+        if (System.Array.IndexOf(Players, obj.gameObject) == 0)
         {
             Player1Inside = false;
         }
-        if (Players[1])
+        if (System.Array.IndexOf(Players, obj.gameObject) == 1)
         {
             Player2Inside = false;
         }
@@ -147,8 +147,7 @@ public class RingManager_multi : MonoBehaviour {
     public void OnTriggerEnter(Collider obj)
     {
 
-        // Same lookup and the same index limits as on exit; any entering object sets both flags
-        // while two players exist.
+        // Same lookup as on exit; only the player that entered has its flag set.
         GameObject[] Players = GameObject.FindGameObjectsWithTag("Player");
         if (obj.gameObject.CompareTag("Player"))    //This conditional statement checks to see if the Player enters the trigger
         {
@@ -156,11 +155,11 @@ public class RingManager_multi : MonoBehaviour {
             PlayerInside = true;    //if player enters the trigger, value is set to true                   
         }
 
-        if (Players[0])
+        if (System.Array.IndexOf(Players, obj.gameObject) == 0)
         {
             Player1Inside = true;
         }
-        if (Players[1])
+        if (System.Array.IndexOf(Players, obj.gameObject) == 1)
         {
             Player2Inside = true;
         }

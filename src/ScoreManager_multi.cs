@@ -11,10 +11,9 @@ public class ScoreManager_multi : MonoBehaviour {
     // Use this for initialization
     void Awake()
     {
-        // Both fields refer to the same Text, so the player 2 line overwrites player 1 and only
-        // "Player 2: n" is shown.
+        // Player 1's line is this object's Text, player 2's the Text of its first child.
         text1 = GetComponent<Text>();
-        text2 = GetComponent<Text>();
+        text2 = transform.GetChild(0).GetComponent<Text>();
         // Both scores start at 10 each time this component awakes.
         score_p1 = 10;
         score_p2 = 10;

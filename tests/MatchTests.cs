@@ -179,6 +179,21 @@ namespace Tests
                     Assert.True(Circle(p, Other(shooter)));
                 }
                 Assert.False(Errors(p));
+
+                // The ring marks inside only the marble that rolled in, and a target leaving it clears no marble's mark.
+                p.Do("client A", "enter RingBoundary PlayerMarble(Clone)", "exit RingBoundary TargetMarble_5");
+                Assert.Equal("True", Field(p, "A", "RingBoundary", "Player1Inside"));
+                Assert.Equal("False", Field(p, "A", "RingBoundary", "Player2Inside"));
+            }
+        }
+
+        [Fact]
+        public void Ring_ATargetLeavingBeforeAnyMarbleIsInCountsAsOut()
+        {
+            using (Play p = new Play("MultiplayerScene"))
+            {
+                p.Do("exit RingBoundary TargetMarble_1");
+                Assert.Equal("True", Field(p, "A", "RingBoundary", "TargetMarbleKnockedOut1"));
             }
         }
 
@@ -256,7 +271,8 @@ namespace Tests
             using (Play p = new Play())
             {
                 string first = ToMatch(p);
-                Assert.Equal("Player 2: 10", Text(p, "A", "ScoreManager_multi"));
+                Assert.Equal("Player 1: 10", Text(p, "A", "ScoreManager_multi"));
+                Assert.Equal("Player 2: 10", Text(p, "A", "text2"));
                 Assert.Equal("7", Text(p, "B", "ScoreManager_multi_P2"));
                 p.Do("client A", "click CoinToss CoinToss.coinToss");
                 Assert.Matches("^Player [12] starts$", Text(p, "A", "m_MessageText"));

@@ -88,7 +88,9 @@ namespace Host
             }
             Add<MarbleMat_multi>(mat, "Highlight", highlight);
 
-            Add<ScoreManager_multi>(Text("ScoreManager_multi", 540, 1850));
+            GameObject scores = Text("ScoreManager_multi", 540, 1850);
+            Text("text2", 540, 1800, scores.transform);
+            Add<ScoreManager_multi>(scores);
             Add<ScoreManager_multi_P1>(Text("ScoreManager_multi_P1", 100, 1850));
             Add<ScoreManager_multi_P2>(Text("ScoreManager_multi_P2", 980, 1850));
             Add<CoinToss>(Obj("CoinToss"), "m_MessageText", message);
