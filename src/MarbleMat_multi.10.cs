@@ -14,16 +14,14 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // Re-fetched on every call, because the PhotonView and the set of tagged players can
         // change between calls.
         PV = GetComponent<PhotonView>();
-        // Needs at least two tagged players, or index 1 throws. The order comes from
-        // FindGameObjectsWithTag, so index 0 and index 1 only line up with the local and remote
-        // marble if that order holds.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        // Needs at least two tagged players, or index 1 throws. LocalFirst puts the local marble
+        // at index 0 and the remote one at index 1.
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Rattle", typeof(Material)) as Material;
-        // sharedMaterial is one asset that every collider using "Bouncing" holds in common.
-        // Setting friction and bounciness below changes it for all of them, including the other
-        // marble, so the last Collect or Rpc call to run decides the values both marbles get.
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        // Each marble gets its own copy of "Bouncing", so the friction and bounciness set below
+        // stay with this marble.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -41,11 +39,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect96()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Nicey", typeof(Material)) as Material;
-        // Same shared "Bouncing" asset as the RPC handlers use, so these friction values also
-        // reach the other marble until a later call overwrites them.
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        // Its own copy of "Bouncing", as in the RPC handlers, so these friction values stay with
+        // this marble.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -66,9 +64,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect96()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Nicey", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -83,9 +81,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect97()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Drago", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -99,9 +97,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect97()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Drago", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -116,9 +114,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect98()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Splotcha", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -132,9 +130,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect98()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Splotcha", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -149,9 +147,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect99()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackPearl", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -165,9 +163,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect99()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackPearl", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -182,9 +180,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect100()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Genesis", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -198,9 +196,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect100()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Genesis", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;

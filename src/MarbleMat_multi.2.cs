@@ -16,14 +16,13 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV = GetComponent<PhotonView>();
         // Needs at least two objects tagged "Player". With fewer, indexing [1] throws
         // IndexOutOfRangeException and the rest of this handler is skipped.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // Resources.Load returns null when no asset named "Nulo" sits under a Resources folder,
         // and the marble then renders with no material.
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Nulo");
-        // Every skin assigns the same "Bouncing" asset. The assignment goes through
-        // sharedMaterial, so the writes below change that asset itself, and every collider that
-        // references it sees the new values.
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        // Every skin gives the marble its own copy of the "Bouncing" asset, so the writes below
+        // change this marble's collider only.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         // Friction, bounce, mass and drag set each skin apart. The values here must match the
         // Collect method for the same skin, or the two screens will simulate different marbles.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.34f;
@@ -42,10 +41,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	public void Collect12()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // Index 0 is treated as this client's marble. The Rpc twin uses index 1 for the same skin.
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Galaxy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -68,9 +67,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect12()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Galaxy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -86,9 +85,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect13()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Ambro");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -104,9 +103,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect13()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Ambro");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -120,9 +119,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect14()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Soca");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -136,9 +135,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect14()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Soca");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -153,9 +152,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect15()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Lisious");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.57f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.57f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -167,22 +166,21 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV.RPC("RpcCollect15", RpcTarget.Others);
     }
     /// <summary>
-    /// Remote side of skin 15. Unlike the other Rpc handlers, it also calls DeHighlight.
+    /// Remote side of skin 15.
     /// </summary>
     [PunRPC]
     public void RpcCollect15()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Lisious");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.57f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.57f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 1;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1;
-        DeHighlight(14);
     }
 
     /// <summary>
@@ -192,9 +190,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect16()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Bomber");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
@@ -208,9 +206,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect16()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Bomber");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
@@ -225,9 +223,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect17()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Freeco");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -241,9 +239,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect17()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Freeco");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -258,9 +256,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect18()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Inko");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.88f;
@@ -274,9 +272,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect18()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Inko");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.88f;
@@ -292,15 +290,15 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect19()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
-        // Needs an object tagged "RedInner". Index 0 here pairs with Playertoshoot[0], so the two
-        // tag searches must line up in order.
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        // Needs an object tagged "RedInner". LocalFirst puts the one inside Playertoshoot[0] at
+        // index 0.
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Transparent");
         // Without this line the transparent shell would show whatever material the inner object
         // already had.
         MarbleInner[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("YellowInner");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -318,12 +316,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect19()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Transparent");
         // Changes only the remote marble's inner object and leaves the local one untouched.
         MarbleInner[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("YellowInner");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -338,9 +336,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect20()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Gumzy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.57f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.57f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -354,9 +352,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect20()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Gumzy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.57f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.57f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -371,9 +369,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect21()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Pinky");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.89f;
@@ -392,9 +390,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect21()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Pinky");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.89f;

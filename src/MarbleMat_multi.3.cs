@@ -6,27 +6,23 @@ using Photon.Pun;
 public partial class MarbleMat_multi:MonoBehaviourPun {
 
     /// <summary>
-    /// Applies skin 22 to the local marble. The local player's marble is taken to be element 0 of
-    /// the "Player" tag search, so the result depends on the order that search returns. At least
-    /// one tagged object must exist, or the index throws before anything is applied.
+    /// Applies skin 22 to the local marble, element 0 of the "Player" tag search once LocalFirst
+    /// has put it first. At least one tagged object must exist, or the index throws before
+    /// anything is applied.
     /// </summary>
     public void Collect22() {
     // The view is fetched on every call rather than cached, so PV is set before the RPC below is
     // sent.
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tamozy");
-     // Resources.Load hands back the one "Bouncing" asset, and every collider that uses it shares
-     // it. The friction and bounce values written below therefore reach any marble holding this
-     // material, not only element 0.
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
-     // These values replace whatever an earlier skin wrote into the shared "Bouncing" material.
-     // The skin applied last decides the values for all colliders that use it.
+     // Resources.Load hands back the one "Bouncing" asset; Instantiate gives element 0 its own
+     // copy, so the friction and bounce values written below reach this marble only.
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
-     // Mass and drag are written on this marble's own Rigidbody, so unlike the collider values
-     // they stay per marble.
+     // Mass and drag are written on this marble's own Rigidbody, so they stay per marble.
      Playertoshoot[0].GetComponent<Rigidbody>().mass = 1f;
      Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
      Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.99f;
@@ -40,11 +36,10 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect22() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tamozy");
-     // Loading "Bouncing" again returns the same shared asset that the local path changed, so the
-     // friction lines below overwrite it with identical numbers.
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     // The sender's marble gets its own copy of "Bouncing" here too.
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -59,9 +54,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect23() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Lemondrop");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -76,16 +71,15 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect23() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Lemondrop");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
-        DeHighlight(22);
     }
     /// <summary>
     /// Skin 24 ("Germzy"). Dynamic friction is 0.55 and static is 0.6, so the two differ here. Mass
@@ -93,9 +87,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect24() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Germzy");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -109,9 +103,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect24() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Germzy");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -124,9 +118,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect25() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Slushy");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
@@ -140,25 +134,24 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect25() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Slushy");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
-        DeHighlight(24);
     }
     /// <summary>
     /// Skin 26 ("Tassy").
     /// </summary>
     public void Collect26() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tassy");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.58f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -172,25 +165,24 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect26() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tassy");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.58f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
-        DeHighlight(25);
     }
     /// <summary>
     /// Skin 27 ("Murple"). Static friction (0.5) is lower than dynamic (0.59).
     /// </summary>
     public void Collect27() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Murple");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.71f;
@@ -204,9 +196,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect27() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Murple");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.71f;
@@ -219,9 +211,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect28() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Swampzy");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.73f;
@@ -235,9 +227,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect28() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Swampzy");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.73f;
@@ -250,9 +242,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect29() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Farry");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.51f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.72f;
@@ -266,9 +258,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect29() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Farry");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.51f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.72f;
@@ -281,9 +273,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect30() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Brazy");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.79f;
@@ -297,9 +289,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect30() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Brazy");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.79f;
@@ -312,9 +304,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect31() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tango");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.51f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.71f;
@@ -328,9 +320,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     [PunRPC]
     public void RpcCollect31() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Tango");
-     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.51f;
      Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.71f;
@@ -344,9 +336,9 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
     /// </summary>
     public void Collect32() {
     PV = GetComponent<PhotonView>();
-     Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+     Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
      Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Yardie");
-     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+     Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.54f;
      Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.78f;

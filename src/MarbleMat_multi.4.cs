@@ -17,20 +17,20 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV = GetComponent<PhotonView>();
         // At least two objects must carry the Player tag, or indexing [1] below throws
         // IndexOutOfRangeException.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // Resources.Load returns null when no Material of this name sits under a Resources folder,
         // and the marble then renders with no material.
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Yardie", typeof(UnityEngine.Material));
         // Every skin loads the same "Bouncing" PhysicMaterial asset. Resources.Load hands back one
-        // shared instance, so the values written next change that asset for every collider that
-        // uses it, including the other marble.
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
-        // If "Bouncing" fails to load, sharedMaterial is null here and this line throws
-        // NullReferenceException, leaving the rest of the skin unapplied.
+        // shared instance, so each marble gets its own copy, and the values written next change
+        // this marble only.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
+        // If "Bouncing" fails to load, Instantiate above throws, leaving the rest of the skin
+        // unapplied.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.78f;
-        // Mass, drag and angularDrag belong to this Rigidbody only, so unlike the friction values
+        // Mass, drag and angularDrag belong to this Rigidbody only, so like the friction values
         // they do not affect the other marble.
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.91f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
@@ -47,13 +47,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect33()
     {
         PV = GetComponent<PhotonView>();
-        // The local player's marble is taken as the first tagged Player, and the RPC side writes
-        // the second. Both clients rely on that split holding.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        // LocalFirst puts the local player's marble first among the tagged Players, and the RPC
+        // side writes the second.
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Hopafina", typeof(UnityEngine.Material));
-        // Each skin writes friction and bounce onto the shared "Bouncing" asset after loading it.
-        // Whichever skin was applied last therefore sets these values for both marbles.
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        // Each skin writes friction and bounce onto this marble's own copy of the "Bouncing" asset.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.51f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -77,9 +76,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect33()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Hopafina", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.51f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -97,9 +96,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect34()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Stelo", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.74f;
@@ -116,9 +115,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect34()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Stelo", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.74f;
@@ -136,9 +135,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect35()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Pluto", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.58f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -155,9 +154,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect35()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Pluto", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.58f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -175,9 +174,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect36()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Carpi", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.62f;
@@ -194,9 +193,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect36()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Carpi", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.52f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.62f;
@@ -214,9 +213,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect37()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Chinzy", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.78f;
@@ -229,24 +228,19 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 
 
-    /// <summary>
-    /// This handler also calls DeHighlight, so on the receiving client it changes highlight state
-    /// as well as the marble.
-    /// </summary>
     [PunRPC]
     public void RpcCollect37()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Chinzy", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.78f;
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.79f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.97f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.97f;
-        DeHighlight(36);
     }
 
 
@@ -257,9 +251,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect38()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Grenic", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -276,9 +270,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect38()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Grenic", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -296,9 +290,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect39()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Tiger", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.67f;
@@ -315,9 +309,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect39()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Tiger", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.67f;
@@ -335,16 +329,16 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect40()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // Inner objects are found by tag and indexed the same way as the shells: [0] for the local
         // marble here and [1] in the RPC. At least one RedInner object must exist here, and two on
         // the receiving side.
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Transparent", typeof(UnityEngine.Material));
         // Only the inner object's look changes, while physics stays on the outer Player collider
         // and Rigidbody.
         MarbleInner[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("WhiteInner", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -365,11 +359,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect40()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Transparent", typeof(UnityEngine.Material));
         MarbleInner[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("WhiteInner", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.53f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.53f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.77f;
@@ -387,9 +381,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect41()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Colombo", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -406,9 +400,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect41()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Colombo", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.58f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.59f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -426,9 +420,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect42()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Escazo", typeof(UnityEngine.Material));
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.54f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -445,9 +439,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect42()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (UnityEngine.Material)Resources.Load("Escazo", typeof(UnityEngine.Material));
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial));
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate((UnityEngine.PhysicMaterial)Resources.Load("Bouncing", typeof(UnityEngine.PhysicMaterial)));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.54f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;

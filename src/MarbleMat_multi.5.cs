@@ -17,15 +17,14 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // The tag search runs again each time, so marbles that spawn or leave after load are
         // picked up. With fewer than two tagged objects the RPC side's index 1 throws, and with
         // none this index 0 throws.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // Resources.Load returns null when no asset has this name under a Resources folder, and
         // "as Material" also gives null for an asset of another type. Either way the marble is
         // left with no render material.
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lavenzy") as Material;
-        // Every skin assigns the same "Bouncing" asset, so the three writes below land on that one
-        // shared PhysicMaterial. Any collider using "Bouncing" takes on the newest skin's friction
-        // and bounce, not only this marble.
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        // Every skin assigns its own copy of the "Bouncing" asset, so the three writes below land
+        // on this marble's collider only.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         // Friction and bounciness must be set after the assignment above, because they write to
         // whatever sharedMaterial the collider holds at that moment.
@@ -34,7 +33,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
 
         // The Rigidbody values are the second half of a skin's feel. Mass and drag live on this
-        // marble's own Rigidbody, so unlike friction they are not shared through an asset.
+        // marble's own Rigidbody.
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.95f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
@@ -57,14 +56,13 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // The receiver fetches its own PhotonView here. Nothing in this handler sends a further
         // RPC.
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // This handler must set the same values as Collect43, field by field, or the marble looks
         // and moves differently for each player.
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lavenzy") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
         
-        // These writes also go into the shared "Bouncing" asset on the receiving client, so any
-        // colliders there that use it change as well.
+        // These writes go into this marble's own copy of "Bouncing" on the receiving client.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.56f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -82,9 +80,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect44()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Precious") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -104,9 +102,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect44()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Precious") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -124,9 +122,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect45()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Belgzy") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
@@ -146,9 +144,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect45()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Belgzy") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
@@ -165,9 +163,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect46()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lilzy") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.39f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.39f;
@@ -187,9 +185,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect46()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lilzy") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.39f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.39f;
@@ -207,9 +205,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect47()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Tolo") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -229,9 +227,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect47()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Tolo") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -249,9 +247,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect48()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Valeno") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.56f;
@@ -265,16 +263,15 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     }
 
     /// <summary>
-    /// Mirror of Collect48. Unlike the other RPC handlers, this one also clears a highlight slot on
-    /// the receiving client.
+    /// Mirror of Collect48.
     /// </summary>
     [PunRPC]
     public void RpcCollect48()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Valeno") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.56f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.56f;
@@ -283,9 +280,6 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.75f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.95f;
-        // This call runs on the receiving client, so that client's slot 47 highlight is cleared
-        // too.
-        DeHighlight(47);
     }
 
 
@@ -295,9 +289,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect49()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Peelzy") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -317,9 +311,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect49()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Peelzy") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -337,9 +331,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect50()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Ginnery") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.43f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.43f;
@@ -359,9 +353,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect50()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Ginnery") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.43f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.43f;
@@ -379,9 +373,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect51()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Biley") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
@@ -401,9 +395,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect51()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Biley") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
@@ -421,9 +415,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect52()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Brava") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -443,9 +437,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect52()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Brava") as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -464,9 +458,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect53()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Pastelo") as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing") as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing") as PhysicMaterial);
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;

@@ -17,12 +17,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV = GetComponent<PhotonView>();
         // Index 1 is used below, so at least two objects must carry the "Player" tag or this
         // throws IndexOutOfRangeException.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Pastelo", typeof(Material)) as Material;
-        // Resources.Load returns the single loaded "Bouncing" asset, and every marble shares it.
-        // The friction and bounce writes below therefore change that asset for every collider
-        // using it, not just this marble.
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        // Resources.Load returns the single loaded "Bouncing" asset, and each marble gets its own
+        // copy of it, so the friction and bounce writes below change this marble only.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         // Static friction is set higher than dynamic here (0.3 against 0.6), so this marble takes
         // more force to start sliding than to keep sliding.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
@@ -41,13 +40,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect54()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // The skin is taken from Resources by name. If the asset is missing, the `as Material`
         // cast yields null and the renderer is left with no material.
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Blozy", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
-        // These values are written into the shared "Bouncing" asset, so whichever handler ran last
-        // on a client decides the friction and bounce of every marble that uses it.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+        // These values are written into this marble's own copy of the "Bouncing" asset.
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.75f;
@@ -69,9 +67,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect54()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Blozy", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.75f;
@@ -87,9 +85,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect55()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Diffro", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -111,9 +109,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect55()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Diffro", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -129,9 +127,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect56()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Bengal", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -150,9 +148,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect56()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Bengal", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -168,9 +166,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect57()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lozy", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -189,9 +187,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect57()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lozy", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -206,9 +204,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect58()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Brusal", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -227,9 +225,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect58()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Brusal", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -245,13 +243,13 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect59()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
-        // The inner objects are looked up separately from the players, so index 0 here must belong
-        // to the same marble as Playertoshoot[0].
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        // The inner objects are looked up separately from the players; LocalFirst puts the one
+        // inside Playertoshoot[0] at index 0.
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Transparent", typeof(Material)) as Material;
         MarbleInner[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackInner", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         // This is the only skin where dynamic friction (0.55) is higher than static (0.3).
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -272,12 +270,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect59()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
-        // Index 1 of the RedInner list is assumed to be the inner part of Playertoshoot[1].
-        MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        // After LocalFirst, index 1 of the RedInner list is the inner part of Playertoshoot[1].
+        MarbleInner = LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Transparent", typeof(Material)) as Material;
         MarbleInner[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackInner", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -292,9 +290,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect60()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Figloly", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -313,9 +311,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect60()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Figloly", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -331,9 +329,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect61()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Halua", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -352,9 +350,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect61()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Halua", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -369,9 +367,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect62()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lepordo", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -390,9 +388,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect62()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Lepordo", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -408,9 +406,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect63()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Medizy", typeof(Material)) as Material;
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -429,9 +427,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect63()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Medizy", typeof(Material)) as Material;
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;

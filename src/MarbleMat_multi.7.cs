@@ -20,14 +20,14 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         // The search runs fresh on every call, so marbles spawned after start are found. With no
         // Player-tagged object, indexing [0] throws before anything is sent.
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Frozzy", typeof(Material)) as Material;
 
         // Assigned before the friction and bounce writes below, because those writes go to
         // whatever sharedMaterial the collider holds at that moment.
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -62,14 +62,14 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         // Searched again rather than reusing the array, since on a receiver the matching Collect
         // method may never have run.
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         // Must load the same asset name as Collect64 so both players see the same look on this
         // marble.
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Frozzy", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
         // These three values mirror Collect64. Change them in both places together.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
@@ -91,12 +91,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Summer", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
@@ -122,12 +122,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Summer", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
@@ -146,12 +146,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Wormzy", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -176,12 +176,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Wormzy", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -201,12 +201,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Vibrazy", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         // Vibrazy is the only skin here whose static friction, 0.6, is above its dynamic friction,
@@ -230,12 +230,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Vibrazy", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
@@ -254,12 +254,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Tribey", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         // Static and dynamic friction are equal, 0.6 each, as with Snakey's 0.55 and Kuffy's 0.45.
@@ -283,12 +283,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Tribey", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
@@ -308,12 +308,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Delico", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
@@ -335,12 +335,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Delico", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
@@ -359,12 +359,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Camo", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -385,12 +385,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Camo", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -410,12 +410,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Snakey", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -437,12 +437,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Snakey", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -462,12 +462,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Choco", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
@@ -488,12 +488,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Choco", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
@@ -513,12 +513,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Jokey", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -540,12 +540,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("Jokey", typeof(Material)) as Material;
 
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -564,12 +564,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         PV = GetComponent<PhotonView> ();
 
-        Playertoshoot   = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot   = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
          
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("Kuffy", typeof(Material)) as Material;
 
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial;
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
        
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;

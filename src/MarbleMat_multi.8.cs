@@ -19,24 +19,23 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect74()
     {
         // This runs on the receiving clients. It writes to index 1 of the "Player" array, while
-        // the sender's Collect methods write to index 0. So the code relies on
-        // FindGameObjectsWithTag returning the remote player's marble at index 1 on each receiver.
+        // the sender's Collect methods write to index 0. LocalFirst puts the remote player's marble
+        // at index 1 on each receiver.
         // With fewer than two tagged objects, this line throws IndexOutOfRangeException.
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // The material is loaded by name from a Resources folder. If no asset has that name, Load
         // returns null.
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Kuffy");
-        // Every skin assigns the same "Bouncing" PhysicMaterial asset. The friction and bounce
-        // writes that follow change that shared asset, not a per-marble copy. Any collider that
-        // uses "Bouncing" therefore ends up with whichever skin's values were written last.
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        // Every skin gives the marble its own copy of the "Bouncing" PhysicMaterial asset, so the
+        // friction and bounce writes that follow change this marble only.
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         // Dynamic and static friction are set to the same value for this skin. Other skins use
         // different pairs, such as 0.5 and 0.6.
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.45f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.4f;
-        // Mass, drag and angular drag are set on the Rigidbody itself. Unlike the collider
+        // Mass, drag and angular drag are set on the Rigidbody itself. Like the collider
         // material, these values stay with this one marble.
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.75f;
 		Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
@@ -53,11 +52,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // The PhotonView is fetched again on every call, so the RPC at the end of the method
         // always has a view, even if this is the first thing called on the component.
         PV = GetComponent<PhotonView>();
-        // The code assumes index 0 is the local player's marble on the sender. Collect methods
+        // LocalFirst puts the local player's marble at index 0 on the sender. Collect methods
         // throw IndexOutOfRangeException if no object is tagged "Player".
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Splato");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -77,9 +76,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // This mirrors Collect75 with the same numbers, so every client sees the same skin and
         // physics for the remote marble.
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Splato");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -91,9 +90,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect76()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Junglo");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -108,9 +107,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect76()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Junglo");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.6f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -124,16 +123,16 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         // This skin changes two objects: the outer shell becomes "Transparent" and the inner
         // marble gets "BlueInner".
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
-        // The inner marbles are found by the "RedInner" tag, and index 0 is taken to be the local
-        // player's inner marble, matching the index used for Playertoshoot. If no object carries
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
+        // The inner marbles are found by the "RedInner" tag, and LocalFirst puts the local player's
+        // inner marble at index 0, matching the index used for Playertoshoot. If no object carries
         // that tag, the indexing below throws.
-        MarbleInner=GameObject.FindGameObjectsWithTag("RedInner");
+        MarbleInner=LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Transparent");
         // Only the inner marble's render material changes. Its tag stays "RedInner", so later
         // lookups still find it under that tag.
         MarbleInner[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("BlueInner");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -148,15 +147,15 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect77()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         // On the receiver, index 1 of the "RedInner" array is the remote player's inner marble.
         // This needs at least two objects tagged "RedInner".
-        MarbleInner=GameObject.FindGameObjectsWithTag("RedInner");
+        MarbleInner=LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Transparent");
         // Only this skin replaces the inner marble's material. The other skins shown here leave
         // the inner material as it was, including a "BlueInner" set by this one.
         MarbleInner[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("BlueInner");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -168,9 +167,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect78()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Hidbone");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -185,9 +184,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect78()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Hidbone");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -199,9 +198,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect79()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Celeda");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -217,9 +216,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect79()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Celeda");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
@@ -231,9 +230,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect80()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Coral");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.75f;
@@ -248,9 +247,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect80()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Coral");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.75f;
@@ -262,9 +261,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect81()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Dangel");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -279,9 +278,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect81()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Dangel");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -293,14 +292,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect82()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("BlueLagoon");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.45f;
-		// A bounciness of 0.9 is the highest among these skins. Because it is written to the
-		// shared "Bouncing" asset, it applies to every collider that uses that asset until another
-		// skin overwrites it.
+		// A bounciness of 0.9 is the highest among these skins.
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
 		Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.8f;
@@ -313,26 +310,23 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect82()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("BlueLagoon");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.45f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
 		Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.8f;
 		Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.8f;
-        // Unlike the other Rpc methods, this receiver also calls DeHighlight, using the same
-        // number its sender clears.
-        DeHighlight(81);
     }
 
     public void Collect83()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Opulous");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -348,9 +342,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect83()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Opulous");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.6f;
@@ -363,9 +357,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void Collect84()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Shamy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         // Static friction is set lower than dynamic friction here, 0.3 against 0.55. Most other
         // skins set static friction equal to or higher than dynamic friction.
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
@@ -384,9 +378,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     public void RpcCollect84()
     {
         PV = GetComponent<PhotonView>();
-        Playertoshoot=GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot=LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial=Resources.Load<Material>("Shamy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial=Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.75f;

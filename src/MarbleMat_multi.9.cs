@@ -16,28 +16,25 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV = GetComponent<PhotonView>();
 
       // The local methods always write to element 0 and the RPC handlers always write to element
-      // 1. The skin only reaches the right ball on both clients if the local player's ball comes
-      // first in this array on each client. With no object tagged "Player", indexing element 0
+      // 1; LocalFirst puts the local player's ball first in this array on each client, so the skin
+      // reaches the right ball on both clients. With no object tagged "Player", indexing element 0
       // throws before anything is applied.
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         // Resources.Load returns null when no asset has this name under a Resources folder. The
         // ball then renders with no material rather than failing.
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Phyzy");
-        // The collider is pointed at the shared "Bouncing" asset, not a per-ball copy. If this
-        // load returns null, the friction line below throws a NullReferenceException, and the mass
-        // and drag lines, the highlight clear and the RPC never run.
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        // The collider gets its own copy of the "Bouncing" asset. If this load returns null,
+        // Instantiate throws, and the friction, mass and drag lines, the highlight clear and the RPC
+        // never run.
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
-        // These writes change the one "Bouncing" asset. Every collider using it, including the
-        // other ball once an RPC handler has assigned it, takes on whichever skin's friction and
-        // bounciness were written last. In the editor, changes to a loaded asset can also persist
-        // after play mode ends.
+        // These writes change this ball's copy only, not the loaded "Bouncing" asset.
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
 
-        // Mass, drag and angular drag are set on this ball's own Rigidbody. Unlike the collider
+        // Mass, drag and angular drag are set on this ball's own Rigidbody. Like the collider
         // values, they stay per ball.
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 1.0f;
@@ -62,9 +59,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
         // Element 1 requires at least two objects tagged "Player". If the receiving client has
         // found only one, this handler throws and applies nothing.
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Phyzy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -82,10 +79,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Salamanda");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -109,9 +106,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Salamanda");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -129,10 +126,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Turquo");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -154,9 +151,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Turquo");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -173,10 +170,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Radiazo");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -198,9 +195,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Radiazo");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -211,17 +208,16 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.85f;
     }
     /// <summary>
-    /// Skin 89 ("Fireball") has the highest bounciness so far, 0.9. Because "Bouncing" is shared,
-    /// that value also reaches the other ball's collider.
+    /// Skin 89 ("Fireball") has the highest bounciness so far, 0.9.
     /// </summary>
     public void Collect89()
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Fireball");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -243,9 +239,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Fireball");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -262,10 +258,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Slivy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -287,9 +283,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Slivy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -306,10 +302,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Awzzy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -331,9 +327,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Awzzy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.6f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -350,10 +346,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Gummy");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -375,9 +371,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Gummy");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -394,10 +390,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Hilo");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -419,9 +415,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Hilo");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
@@ -438,10 +434,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Chalkdust");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -463,9 +459,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-        Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+        Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Chalkdust");
-        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
         Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
@@ -483,10 +479,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     {
         PV = GetComponent<PhotonView>();
 
-      Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+      Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
         Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = Resources.Load<Material>("Rattle");
-        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Resources.Load<PhysicMaterial>("Bouncing");
+        Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load<PhysicMaterial>("Bouncing"));
 
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Photon.Pun;
 using UnityEngine.UI;
@@ -34,6 +35,15 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	}
 
 	/// <summary>
+	/// The tag search returns objects in no set order; this puts the ones of this phone's marble
+	/// first, so index 0 is the local player's marble (or its inner part) and index 1 the other's.
+	/// </summary>
+	private GameObject[] LocalFirst(GameObject[] found)
+	{
+		return found.OrderByDescending(g => g.GetComponentInParent<PhotonView>().IsMine).ToArray();
+	}
+
+	/// <summary>
 	/// Applies the first marble style to the local marble, highlights button slot 0, and asks the
 	/// other client to apply the same style to its copy. Collect2 through Collect11 follow the same
 	/// steps and differ only in the material name, the numbers and the slot.
@@ -45,26 +55,21 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 		// the same GameObject as this component, because PV.RPC relies on it.
 		PV = GetComponent<PhotonView>();
 
-		// Index 0 is treated as the local player's marble, and the Rpc methods use index 1 for the
-		// other player's copy. This only works while exactly two objects carry the "Player" tag
-		// and the array returns them in a matching order on each client. With fewer than two
-		// tagged objects, indexing throws.
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		// LocalFirst puts the local player's marble at index 0, and the Rpc methods use index 1 for
+		// the other player's copy. With fewer than two tagged objects, indexing throws.
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
-		// Both marbles load the same "Bouncing" asset through sharedMaterial, so the friction and
-		// bounciness written below change that one PhysicMaterial object. Every collider using it,
-		// including the other player's marble, takes the values from whichever selection ran last
-		// on this client.
+		// Each marble gets its own copy of the "Bouncing" asset, so the friction and bounciness
+		// written below stay with this marble.
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Iceezy", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
-		// Each value is written right after the asset is assigned. Any later selection, local or
-		// received over the network, overwrites all three values on the same asset.
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		// Each value is written right after the copy is assigned. A later selection for this marble
+		// gives it a new copy with all three values.
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.47f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.49f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
 
-		// Mass, drag and angularDrag are set on each marble's own Rigidbody, so unlike the physic
-		// material they stay per marble.
+		// Mass, drag and angularDrag are set on each marble's own Rigidbody, so they stay per marble.
 		Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.95f;
 		Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.95f;
 		Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.95f;
@@ -90,14 +95,13 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 		// PV is assigned here but not used by this method.
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
-		// The index-1 marble has to be the remote player's marble on this client. Otherwise the
-		// receiver restyles its own marble instead.
+		// LocalFirst puts the remote player's marble at index 1 on this client.
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Iceezy", typeof(Material)) as Material);
-		// This writes the same shared asset as the sender's path, so the receiver's local marble
-		// also picks up these friction and bounce values.
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		// The copy belongs to the sender's marble alone, so the receiver's own marble keeps its
+		// friction and bounce values.
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.47f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.49f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
@@ -115,10 +119,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Divino", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.46f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.82f;
@@ -142,10 +146,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Divino", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.46f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.82f;
@@ -163,10 +167,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Conficle", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.48f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
@@ -188,10 +192,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Conficle", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.48f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.48f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
@@ -209,10 +213,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Starlet", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.44f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.45f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
@@ -234,10 +238,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Starlet", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.44f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.45f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.87f;
@@ -256,10 +260,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Turbulo", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.56f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.84f;
@@ -282,10 +286,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Turbulo", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.45f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.56f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.84f;
@@ -303,11 +307,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Lava", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -330,11 +334,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Lava", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.4f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.4f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.8f;
@@ -352,12 +356,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Slingzy", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -380,12 +384,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Slingzy", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;
@@ -404,12 +408,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Goldzy", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -431,12 +435,12 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Goldzy", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.9f;
@@ -455,11 +459,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Seren", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.37f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.84f;
@@ -481,11 +485,11 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Seren", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.35f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.37f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.84f;
@@ -504,10 +508,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Dopso", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.37f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.32f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
@@ -529,10 +533,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	{
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[1].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Dopso", typeof(Material)) as Material);
-		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.37f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.32f;
 		Playertoshoot[1].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.83f;
@@ -550,10 +554,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 		PV = GetComponent<PhotonView>();
 
-		Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+		Playertoshoot = LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
 
 		Playertoshoot[0].GetComponent<Renderer>().sharedMaterial = (Resources.Load("Nulo", typeof(Material)) as Material);
-		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = (Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
+		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.34f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.36f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.85f;

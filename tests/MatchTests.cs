@@ -231,6 +231,8 @@ namespace Tests
                 Assert.DoesNotContain("Lemondrop", Mine(p, "B"));
                 Assert.Contains("sharedMaterial=Lemondrop", Show(p, "B", "PlayerMarble(Clone)"));
                 Assert.Contains("Image fillAmount", Show(p, "A", "Highlight23"));
+                p.Do("client B", "click MarbleMat_multi MarbleMat_multi.Collect12", "wait 0.1");
+                Assert.Contains("friction 0.5/0.5, bounce 0.8", Mine(p, "A"));
                 Assert.False(Errors(p));
             }
         }
