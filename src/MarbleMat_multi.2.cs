@@ -166,7 +166,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         PV.RPC("RpcCollect15", RpcTarget.Others);
     }
     /// <summary>
-    /// Remote side of skin 15.
+    /// Remote side of skin 15. Unlike the other Rpc handlers, it also calls DeHighlight.
     /// </summary>
     [PunRPC]
     public void RpcCollect15()
@@ -181,6 +181,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 1;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1;
+        DeHighlight(14);
     }
 
     /// <summary>

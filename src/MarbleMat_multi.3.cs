@@ -80,6 +80,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
+        DeHighlight(22);
     }
     /// <summary>
     /// Skin 24 ("Germzy"). Dynamic friction is 0.55 and static is 0.6, so the two differ here. Mass
@@ -143,6 +144,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.9f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
+        DeHighlight(24);
     }
     /// <summary>
     /// Skin 26 ("Tassy").
@@ -174,6 +176,7 @@ public partial class MarbleMat_multi:MonoBehaviourPun {
      Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
      Playertoshoot[1].GetComponent<Rigidbody>().drag = 1f;
      Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 1f;
+        DeHighlight(25);
     }
     /// <summary>
     /// Skin 27 ("Murple"). Static friction (0.5) is lower than dynamic (0.59).

@@ -228,6 +228,10 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 
 
+    /// <summary>
+    /// This handler also calls DeHighlight, so on the receiving client it changes highlight state
+    /// as well as the marble.
+    /// </summary>
     [PunRPC]
     public void RpcCollect37()
     {
@@ -241,6 +245,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.79f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.97f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.97f;
+        DeHighlight(36);
     }
 
 

@@ -280,6 +280,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.75f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.95f;
+        // This call runs on the receiving client, so that client's slot 47 highlight is cleared
+        // too.
+        DeHighlight(47);
     }
 
 

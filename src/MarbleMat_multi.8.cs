@@ -319,6 +319,9 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
 		Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.8f;
 		Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.8f;
+        // Unlike the other Rpc methods, this receiver also calls DeHighlight, using the same
+        // number its sender clears.
+        DeHighlight(81);
     }
 
     public void Collect83()
