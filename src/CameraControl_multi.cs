@@ -179,9 +179,9 @@ using Photon.Pun;
 		{
 			if (GameObject.FindGameObjectWithTag ("Player"))
 			{
-				GameObject[] draggers = GameObject.FindGameObjectsWithTag ("Player");
+				GameObject[] draggers = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag ("Player"));
 				m_mousedragging = draggers [j].GetComponent<PitchingPlayer> ();
-				GameObject[] zones = GameObject.FindGameObjectsWithTag ("Player");
+				GameObject[] zones = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag ("Player"));
 				m_dragzone = zones [j].GetComponent<PitchingPlayer> ();
 			}
 

@@ -38,7 +38,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	/// The tag search returns objects in no set order; this puts the ones of this phone's marble
 	/// first, so index 0 is the local player's marble (or its inner part) and index 1 the other's.
 	/// </summary>
-	private GameObject[] LocalFirst(GameObject[] found)
+	public static GameObject[] LocalFirst(GameObject[] found)
 	{
 		return found.OrderByDescending(g => g.GetComponentInParent<PhotonView>().IsMine).ToArray();
 	}

@@ -212,25 +212,25 @@ public class MultiplayerManager : MonoBehaviour
 
         if (PhotonNetwork.IsMasterClient)
         {
-            Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+            Playertoshoot = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
             player1 = Playertoshoot[0];
             player2 = Playertoshoot[1];
-            MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+            MarbleInner = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
             MarbleInner[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlueInner", typeof(Material)) as Material;
         }
         else
         {
-            Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+            Playertoshoot = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
             player2 = Playertoshoot[0];
             player1 = Playertoshoot[1];
-            MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+            MarbleInner = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
             MarbleInner[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlueInner", typeof(Material)) as Material;
         }
 
         player1.transform.position = Spawnpoint1.transform.position;
         player2.transform.position = Spawnpoint2.transform.position;
 
-        GameObject[] players = GameObject.FindGameObjectsWithTag("Player");
+        GameObject[] players = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         MInvPanel.SetActive(true);
         MarbleMat_multi m_MarbleMat_multi;
 
@@ -287,25 +287,25 @@ public class MultiplayerManager : MonoBehaviour
         //players find spawnpoints and change innercolor
         if (PhotonNetwork.IsMasterClient)
         {
-            Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+            Playertoshoot = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
             player1 = Playertoshoot[0];
             player2 = Playertoshoot[1];
-            MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+            MarbleInner = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
             MarbleInner[1].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlueInner", typeof(Material)) as Material;
         }
         else
         {
-            Playertoshoot = GameObject.FindGameObjectsWithTag("Player");
+            Playertoshoot = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
             player2 = Playertoshoot[0];
             player1 = Playertoshoot[1];
-            MarbleInner = GameObject.FindGameObjectsWithTag("RedInner");
+            MarbleInner = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("RedInner"));
             MarbleInner[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlueInner", typeof(Material)) as Material;
         }
 
         player1.transform.position = Spawnpoint1.transform.position;
         player2.transform.position = Spawnpoint2.transform.position;
 
-        GameObject[] players = GameObject.FindGameObjectsWithTag("Player");
+        GameObject[] players = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         MInvPanel.SetActive(true);
         MarbleMat_multi m_MarbleMat_multi;
 

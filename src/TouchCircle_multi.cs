@@ -70,7 +70,7 @@ public class TouchCircle_multi : MonoBehaviour {
     {
         // Looked up every frame, and j indexes this array, so j must be less than the number of
         // objects tagged Player or this throws.
-        GameObject[] triggers = GameObject.FindGameObjectsWithTag("Player");
+        GameObject[] triggers = MarbleMat_multi.LocalFirst(GameObject.FindGameObjectsWithTag("Player"));
         m_mouseover = triggers[j].GetComponent<PitchingPlayer>();
         m_circleposition = triggers[j].GetComponent<PitchingPlayer>();
         if (Input.touchCount >= 1)
