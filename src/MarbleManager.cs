@@ -17,6 +17,7 @@ public class MarbleManager
 
     public void Setup()
     {
+        m_CanvasGameObject = m_Instance.GetComponentInChildren<Canvas>().gameObject;
     }
 
 

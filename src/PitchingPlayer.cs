@@ -145,8 +145,9 @@ public class PitchingPlayer : MonoBehaviour{
 			dragPlane = new Plane(dragPlaneNormal, transform.position);
 		}
 
-        // Reads touch 0 every frame, so this needs at least one touch on screen while active.
-        mouseRay = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+        // Reads touch 0 only while a finger is on the screen; with none, the last ray is kept.
+        if (Input.touchCount > 0)
+            mouseRay = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
         float rayDistance = 0f;
 		
 		if(dragPlane.Raycast(mouseRay, out rayDistance)){

@@ -33,6 +33,12 @@ public class RewardAdManager : MonoBehaviour, IUnityAdsListener
         Advertisement.Initialize(gameId);
        
     }
+
+    void OnDestroy()
+    {
+        // Removes the listener so that a later ad does not call back into this destroyed object.
+        Advertisement.RemoveListener(this);
+    }
    public void OnUnityAdsDidFinish(string placementId, ShowResult showResult)
     {
         // Skipped and failed results still restore the panel, touch circle, camera and settings

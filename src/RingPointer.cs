@@ -31,13 +31,11 @@ public class RingPointer : MonoBehaviour {
         float angletoPlanet = UtilsClass.GetAngleFromVectorFloat(dir);
 
         float borderSize = 100f;
-        float borderPointer = 300f;
 
         Vector3 targetPositionScreenPoint = Camera.main.WorldToScreenPoint(targetposition);
-        // Subtracting -borderPointer adds it, so the arrow shows only once the target is more than
-        // 300 px beyond an edge. For example, with a width of 1080, x must be at least 1380 or at
-        // most -300.
-        bool isOffScreen = targetPositionScreenPoint.x <= -borderPointer || targetPositionScreenPoint.x >= Screen.width - -borderPointer || targetPositionScreenPoint.y <= -borderPointer || targetPositionScreenPoint.y >= Screen.height - -borderPointer;
+        // The arrow shows as soon as the target is beyond an edge. For example, with a width of
+        // 1080, x must be at least 1080 or at most 0.
+        bool isOffScreen = targetPositionScreenPoint.x <= 0 || targetPositionScreenPoint.x >= Screen.width || targetPositionScreenPoint.y <= 0 || targetPositionScreenPoint.y >= Screen.height;
 
         // Later checks overwrite earlier ones, so near a corner the top or bottom rotation wins
         // over the left or right one.

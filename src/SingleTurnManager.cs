@@ -1625,8 +1625,9 @@ public class SingleTurnManager : MonoBehaviour
         }
 
         // This case is the player marble stopping inside the ring without a knockout, which counts
-        // as a strike. PlayerMarbleStopped is not cleared in this block, so ReSpawnPlayer has to
-        // clear it. Otherwise the strike would be counted again on the next physics step.
+        // as a strike. This block clears PlayerMarbleStopped only when the game ends; otherwise
+        // ReSpawnPlayer has to clear it, or the strike would be counted again on the next physics
+        // step.
         if (RingBoundary.GetComponent<RingManager>().PlayerInside && PlayerMarbleStopped && TargetMarbleKnockedOut == 0)
         {
 
@@ -1656,6 +1657,7 @@ public class SingleTurnManager : MonoBehaviour
                     CamRot.GetComponent<CameraControl>().enabled=false;
 
                 RingBoundary.GetComponent<RingManager>().PlayerInside = false;
+                PlayerMarbleStopped = false;
                 DisplayStrikes();
                
                
@@ -1690,6 +1692,7 @@ public class SingleTurnManager : MonoBehaviour
                     CamRot.GetComponent<CameraControl>().enabled=false;
 
                 RingBoundary.GetComponent<RingManager>().PlayerInside = false;
+                PlayerMarbleStopped = false;
 
                
             }
@@ -2744,9 +2747,10 @@ if (ScoreCounter<9){
         molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
 
-        // Carries the overflow into the next bag. For example, 27 becomes 2. The fill image is not
-        // redrawn here; it keeps the value set just before this call.
+        // Carries the overflow into the next bag. For example, 27 becomes 2, and the fill image
+        // follows it.
         MarbleBagIndicator -= 25;
+        filling.GetComponent<Image>().fillAmount = MarbleBagIndicator / 25;
 
         m_MarbleAchSel.MarbleSelEnable();
 

@@ -61,8 +61,7 @@ namespace Tests
 
         static bool Errors(Play p)
         {
-            // In the match each marble's PitchingPlayer reads touch 0 every frame, which throws while no finger is down.
-            return p.All.Any(l => l.Contains("Exception") && !l.Contains("GetTouch"));
+            return p.All.Any(l => l.Contains("Exception"));
         }
 
         [Fact]

@@ -125,7 +125,7 @@ namespace Tests
 
         static bool Errors(Play p)
         {
-            return p.All.Any(l => l.Contains("Exception") && !l.Contains("GetTouch"));
+            return p.All.Any(l => l.Contains("Exception"));
         }
 
         [Fact]

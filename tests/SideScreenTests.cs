@@ -36,6 +36,11 @@ namespace Tests
         {
             using (Play p = Game())
             {
+                for (int i = 0; i < 3; i++)
+                {
+                    Shot(p, false);
+                }
+                p.Do("click Restart RestartGame.Restart", "wait 0.1");
                 To50(p);
                 Assert.True(p.Active("AdPanel"));
                 Assert.False(InputOn(p) || p.Active("settingsbutton"));

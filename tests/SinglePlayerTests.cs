@@ -89,6 +89,7 @@ namespace Tests
         {
             using (Play p = Game())
             {
+                Assert.DoesNotContain(p.All, l => l.Contains("Exception"));
                 p.Do("touch 540 960 began", "wait 0.05", "touch 540 810 moved", "wait 0.05");
                 Assert.Equal("True", Value(p, "PlayerMarble", "mouseDragging"));
                 List<string> drag = p.Do("show");
@@ -232,6 +233,8 @@ namespace Tests
             {
                 Assert.Equal("18.39", Value(p, "Camera", "orthographicSize"));
                 Assert.False(p.Active("Pointer"));
+                p.Do("position PlayerMarble 11.05 0.5 -2.98", "wait 2");
+                Assert.True(p.Active("Pointer"));
                 p.Do("position PlayerMarble 60 0.5 -2.98", "wait 2");
                 Assert.Equal("(540, 960)", Value(p, "PlayerMarble", "screen"));
                 Assert.True(p.Active("Pointer"));

@@ -55,11 +55,10 @@ namespace UnityEngine.Advertisements
         }
 
         // Plays the ad to the end at once: every listener gets OnUnityAdsDidStart, then every
-        // listener gets OnUnityAdsDidFinish with ShowResult.Finished. A listener whose script was
-        // destroyed with its scene is passed over.
+        // listener gets OnUnityAdsDidFinish with ShowResult.Finished, a destroyed script's as well.
         public static void Show(string placementId)
         {
-            List<IUnityAdsListener> current = listeners.FindAll(l => !(l is Object o) || o);
+            List<IUnityAdsListener> current = new List<IUnityAdsListener>(listeners);
             foreach (IUnityAdsListener listener in current)
             {
                 listener.OnUnityAdsDidStart(placementId);

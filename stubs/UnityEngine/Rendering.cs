@@ -1,4 +1,4 @@
-// Stand-in for the engine's rendering parts: renderers and their materials, meshes, the animator and primitives.
+// Stand-in for the engine's rendering parts: renderers and their materials, meshes, the animator, the canvas and primitives.
 namespace UnityEngine
 {
     public class Renderer : Component
@@ -60,6 +60,10 @@ namespace UnityEngine
         {
             state = stateName;
         }
+    }
+
+    public class Canvas : Behaviour
+    {
     }
 
     public enum PrimitiveType
