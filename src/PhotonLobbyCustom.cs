@@ -104,12 +104,15 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
             {
                 roomListings.RemoveAt(tempIndex);
                 // Relies on roomListings and the panel's children being in the same order, one
-                // child per listing.
+                // child per listing; the button leaves the panel now, as Destroy waits for the
+                // frame's end.
                 Destroy(roomsPanel.GetChild(tempIndex).gameObject);
+                roomsPanel.GetChild(tempIndex).SetParent(null);
             }
 
-            // Rooms that report zero players are dropped, so emptied rooms leave the list.
-            if (room.PlayerCount > 0)
+            // Rooms that report zero players are dropped, so emptied rooms leave the list; closed or
+            // hidden rooms get no button, so they are not kept either.
+            if (room.PlayerCount > 0 && room.IsOpen && room.IsVisible)
             {
                 roomListings.Add(room);
                 ListRoom(room);
@@ -135,8 +138,7 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
     }
     private void ListRoom(RoomInfo room) {
 
-        // Closed or hidden rooms are kept in roomListings but get no button, which breaks the
-        // index match used above.
+        // Closed or hidden rooms get no button; OnRoomListUpdate keeps none of them in roomListings.
         if (room.IsOpen && room.IsVisible)
         {
             GameObject tempListing = (GameObject)Instantiate(roomListingPrefab, roomsPanel);
@@ -178,7 +180,7 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
    
     public void OnRoomNameChanged(string nameIn)
     {
-        PhotonNetwork.NickName  = nameIn;
+        roomName = nameIn;
     }
 
     public void CodeInput(string code )
@@ -191,7 +193,8 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
         // again.
         a = 0;
         PhotonNetwork.JoinRoom(joinPinCode);
-        // The prefix is added before the join result arrives and again on each retry.
+        // The prefix is added before the join result arrives; a region retry adds it only where it
+        // is missing.
         PhotonNetwork.NickName = "P2 - " + PhotonNetwork.NickName;
         OnJoinedRoom();
 
@@ -202,8 +205,7 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
 
       
 
-        // Each block raises a and the next test then passes, so one failed join walks every
-        // remaining region in a single call.
+        // Each failed join tries the next region once; its own failure moves on to the one after.
         if (a ==0)
         {
             client.ConnectToRegionMaster("asia");
@@ -211,81 +213,81 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
 
             SwitchRegionandJoin();
         }
-         if  (a == 1)
+        else if (a == 1)
         {
             client.ConnectToRegionMaster("au");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 2)
+        else if (a == 2)
         {
             client.ConnectToRegionMaster("cae");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 3)
+        else if (a == 3)
         {
             client.ConnectToRegionMaster("eu");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 4)
+        else if (a == 4)
         {
             client.ConnectToRegionMaster("in");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 5)
+        else if (a == 5)
         {
             client.ConnectToRegionMaster("jp");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 6)
+        else if (a == 6)
         {
             client.ConnectToRegionMaster("ru");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 7)
+        else if (a == 7)
         {
             client.ConnectToRegionMaster("rue");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 8)
+        else if (a == 8)
         {
             client.ConnectToRegionMaster("za");
             a++;
             SwitchRegionandJoin();
         }
-        if (a == 9)
+        else if (a == 9)
         {
             client.ConnectToRegionMaster("kr");
             a++;
             SwitchRegionandJoin();
         }
-        if (a == 10)
+        else if (a == 10)
         {
             client.ConnectToRegionMaster("us");
             a++;
             SwitchRegionandJoin();
         }
-        if (a == 11)
+        else if (a == 11)
         {
             client.ConnectToRegionMaster("usw");
             a++;
             SwitchRegionandJoin();
         }
 
-        if (a == 12)
+        else if (a == 12)
         {
             client.ConnectToRegionMaster("sa");
             a++;
@@ -301,7 +303,8 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
     public void SwitchRegionandJoin()
     {
         PhotonNetwork.JoinRoom(joinPinCode);
-        PhotonNetwork.NickName = "P2 - " + PhotonNetwork.NickName;
+        if (!PhotonNetwork.NickName.StartsWith("P2 - "))
+            PhotonNetwork.NickName = "P2 - " + PhotonNetwork.NickName;
         OnJoinedRoom();
     }
     public void JoinLobbyOnClick()

@@ -41,10 +41,11 @@ public class RoomButton : MonoBehaviour {
 
     public void JoinRoomOnClick()
     {
-        // The nickname is prefixed right away, before the join result is known; joining again adds
-        // the prefix a second time.
+        // The nickname is prefixed right away, before the join result is known; joining again keeps
+        // the one prefix.
         PhotonNetwork.JoinRoom(roomName);
-        PhotonNetwork.NickName = "P2 - " + PhotonNetwork.NickName;
+        if (!PhotonNetwork.NickName.StartsWith("P2 - "))
+            PhotonNetwork.NickName = "P2 - " + PhotonNetwork.NickName;
     }
 
     public void creatematchbutton()

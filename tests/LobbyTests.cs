@@ -91,6 +91,7 @@ namespace Tests
             using (Play p = new Play())
             {
                 ToLobby(p, "A", "Ann");
+                p.Do("click PhotonLobbyCustom PhotonLobbyCustom.OnRoomNameChanged Fun");
                 CreatePublic(p);
                 Assert.True(p.Active("roomGO"));
                 Assert.Equal(new[] { "P1 - Ann" }, Players(p));
@@ -98,6 +99,7 @@ namespace Tests
                 ToLobby(p, "B", "Bob");
                 ListPublic(p);
                 Assert.Matches("^Room  \\d+ +\\(click to join\\)$", Texts(p, "nameText").Single());
+                Assert.Contains("roomName=\"Fun\"", p.Show("roomListingPrefab(Clone)"));
                 p.Do("click roomListingPrefab(Clone) RoomButton.JoinRoomOnClick", "wait 0.5");
                 Assert.True(p.Active("roomGO", "B"));
                 Assert.Equal(new[] { "P1 - Ann", "P2 - Bob" }, Players(p));
@@ -123,6 +125,10 @@ namespace Tests
                 Assert.False(p.Active("roomsPrivate", "B"));
                 Assert.Empty(Players(p));
                 Assert.False(Errors(p));
+                // One failed join tries the next region once, not all of them at once.
+                p.Do("click PhotonLobbyCustom PhotonLobbyCustom.JoinPrivateRoomOnClick", "wait 0.02");
+                Assert.Contains("a=1 ", p.Show("PhotonLobbyCustom"));
+                p.Do("wait 0.5");
 
                 JoinPrivate(p, pin, false);
                 Assert.True(p.Active("roomsPrivate", "B"));
@@ -206,6 +212,13 @@ namespace Tests
                 p.Do("client C", "wait 1", "click RoomButton RoomButton.creatematchbutton", "click RoomButton RoomButton.createpublic",
                     "click PhotonLobbyCustom PhotonLobbyCustom.CreateRoom", "wait 0.5", "client B");
                 Assert.Single(Texts(p, "nameText"));
+
+                // Two rooms go in one frame: each takes its own button.
+                ToLobby(p, "D");
+                CreatePublic(p);
+                p.Do("client C", "click PhotonRoomCustomMatch PhotonRoomCustomMatch.BackOnClick", "client D",
+                    "click PhotonRoomCustomMatch PhotonRoomCustomMatch.BackOnClick", "wait 0.5", "client B");
+                Assert.Empty(Texts(p, "nameText"));
             }
         }
 
