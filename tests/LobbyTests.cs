@@ -59,11 +59,6 @@ namespace Tests
             return names;
         }
 
-        static bool Errors(Play p)
-        {
-            return p.All.Any(l => l.Contains("Exception"));
-        }
-
         [Fact]
         public void L1_ConnectGivesASavedBlankPromptOrRandomNameAndTypingOneSavesIt()
         {
@@ -123,7 +118,7 @@ namespace Tests
                 Assert.True(p.Active("privatelobby", "B"));
                 Assert.False(p.Active("roomsPrivate", "B"));
                 Assert.Empty(Players(p));
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
                 // One failed join tries the next region once, not all of them at once.
                 p.Do("click PhotonLobbyCustom PhotonLobbyCustom.JoinPrivateRoomOnClick", "wait 0.02");
                 Assert.Contains("a=1 ", p.Show("PhotonLobbyCustom"));
@@ -259,7 +254,7 @@ namespace Tests
                 List<string> lines = p.Do("client C", "click PhotonLobbyCustom PhotonLobbyCustom.JoinPrivateRoomOnClick", "wait 0.5");
                 Assert.DoesNotContain("C: scene MultiplayerScene", lines);
                 Assert.False(p.Active("roomsPrivate", "C"));
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
             }
         }
     }

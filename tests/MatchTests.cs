@@ -123,11 +123,6 @@ namespace Tests
             return new[] { BitConverter.ToInt32(b, b.Length - 9), BitConverter.ToInt32(b, b.Length - 5) };
         }
 
-        static bool Errors(Play p)
-        {
-            return p.All.Any(l => l.Contains("Exception"));
-        }
-
         [Fact]
         public void P1_MatchStartsWithEachMarbleTheTossAndTheRecords()
         {
@@ -148,7 +143,7 @@ namespace Tests
                     Assert.Equal("W - 0", Text(p, "B", text));
                 }
                 Assert.Equal("L - 0", Text(p, "B", "losestext2"));
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
             }
         }
 
@@ -178,7 +173,7 @@ namespace Tests
                     Assert.Equal(Other(shooter), Turn(p));
                     Assert.True(Circle(p, Other(shooter)));
                 }
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
 
                 // The ring marks inside only the marble that rolled in, and a target leaving it clears no marble's mark.
                 p.Do("client A", "enter RingBoundary PlayerMarble(Clone)", "exit RingBoundary TargetMarble_5");
@@ -219,7 +214,7 @@ namespace Tests
                 Assert.Equal("P1 WIN", Text(p, "B", "m_MessageText"));
                 Assert.Equal(new[] { 1, 0 }, Record(p, "A"));
                 Assert.Equal(new[] { 0, 1 }, Record(p, "B"));
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
                 List<string> lines = p.Do("client A", "click MainMenuButton MainMenu.GotoMainMenu", "wait 0.5");
                 Assert.Contains("A: scene MainMenu", lines);
                 Assert.Contains("B: scene OfflineS", lines);
@@ -248,7 +243,7 @@ namespace Tests
                 Assert.Contains("Image fillAmount", Show(p, "A", "Highlight23"));
                 p.Do("client B", "click MarbleMat_multi MarbleMat_multi.Collect12", "wait 0.1");
                 Assert.Contains("friction 0.5/0.5, bounce 0.8", Mine(p, "A"));
-                Assert.False(Errors(p));
+                Assert.False(p.Errors);
             }
         }
 

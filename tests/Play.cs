@@ -54,6 +54,12 @@ namespace Tests
             get { return lines; }
         }
 
+        /// <summary>Whether a script error was printed on any phone.</summary>
+        public bool Errors
+        {
+            get { return lines.Any(l => l.Contains("Exception")); }
+        }
+
         public string File(string phone, string name)
         {
             string path = Path.Combine(Data, phone, name);

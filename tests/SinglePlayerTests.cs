@@ -89,7 +89,7 @@ namespace Tests
         {
             using (Play p = Game())
             {
-                Assert.DoesNotContain(p.All, l => l.Contains("Exception"));
+                Assert.False(p.Errors);
                 p.Do("touch 540 960 began", "wait 0.05", "touch 540 810 moved", "wait 0.05");
                 Assert.Equal("True", Value(p, "PlayerMarble", "mouseDragging"));
                 List<string> drag = p.Do("show");
