@@ -175,7 +175,8 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
     
     public override void OnCreateRoomFailed(short returnCode , string message)
     {
- 
+        // No room has the PIN shown, so the reason takes its place.
+        pincodeDisplay.text = message;
     }
    
     public void OnRoomNameChanged(string nameIn)

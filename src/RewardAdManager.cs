@@ -30,7 +30,7 @@ public class RewardAdManager : MonoBehaviour, IUnityAdsListener
     {
         // The listener is added before Initialize so that no ad callbacks are missed.
         Advertisement.AddListener(this);
-        Advertisement.Initialize(gameId);
+        Advertisement.Initialize(gameId, testMode);
        
     }
 

@@ -24,7 +24,7 @@ public class RewardAdManager_Multi : MonoBehaviour, IUnityAdsListener
     void Start()
     {
         Advertisement.AddListener(this);
-        Advertisement.Initialize(gameId);
+        Advertisement.Initialize(gameId, testMode);
 
 
     }

@@ -6,6 +6,6 @@ public class RewardsInit : MonoBehaviour {
 	bool testMode = true;
 	// Use this for initialization
 	void Start () {
-		Advertisement.Initialize (gameId);
+		Advertisement.Initialize (gameId, testMode);
 	}
 }

@@ -176,6 +176,8 @@ namespace Tests
                     Assert.Equal(inRing && i < shots ? spawn : stop, Value(p, "PlayerMarble", "pos"));
                 }
                 Assert.Equal("\"GAME OVER!!!!!\"", Value(p, "m_MessageText", "text"));
+                // The strike that ends the game is not counted as a miss as well.
+                Assert.Equal(inRing ? "0" : "3", Stm(p, "Miss"));
                 Assert.Equal(!inRing, p.Active("PlayerMarble"));
                 Assert.Contains("CameraControl disabled", p.Show("CamRot"));
             }

@@ -26,11 +26,6 @@ namespace UnityEngine.Advertisements
         static readonly List<IUnityAdsListener> listeners = new List<IUnityAdsListener>();
         static bool initialized;
 
-        public static void Initialize(string gameId)
-        {
-            Initialize(gameId, false);
-        }
-
         public static void Initialize(string gameId, bool testMode)
         {
             initialized = true;
