@@ -10,6 +10,7 @@ public class GameManager : MonoBehaviourPunCallbacks
 {
 
     public int Wins;
+    public int Loses;
 
 	public override void OnPlayerLeftRoom(Player otherPlayer)
 	{
@@ -26,6 +27,7 @@ public class GameManager : MonoBehaviourPunCallbacks
 			save.Close();
 
             Wins = savefile.st_wins;
+            Loses = savefile.st_loses;
 
 			savewin();
 			
@@ -55,6 +57,7 @@ public class GameManager : MonoBehaviourPunCallbacks
 		SaveManager3 savefile = new SaveManager3();
         
         savefile.st_wins = Wins;
+        savefile.st_loses = Loses;
 
 		formatter.Serialize(save, savefile);
 		save.Close();

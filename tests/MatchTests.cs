@@ -259,6 +259,16 @@ namespace Tests
                 Assert.Contains("A: scene OfflineS", lines);
                 Assert.Equal(1, Record(p, "A")[0]);
                 Assert.Equal(leave == "drop", lines.Contains("B: scene OfflineC"));
+
+                // A record with a loss from an earlier match keeps it when the next win is written.
+                string path = Path.Combine(p.Data, "A", "savefile.solrivik3");
+                byte[] record = File.ReadAllBytes(path);
+                BitConverter.GetBytes(1).CopyTo(record, record.Length - 5);
+                File.WriteAllBytes(path, record);
+                p.Start();
+                ToMatch(p);
+                p.Do("client B", leave, "wait 0.5");
+                Assert.Equal(new[] { 2, 1 }, Record(p, "A"));
             }
         }
 
