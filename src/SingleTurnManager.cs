@@ -1637,7 +1637,7 @@ public class SingleTurnManager : MonoBehaviour
 
            // Without a watched reward video or a purchase, two strikes end the game: the first
            // respawns the player and the second destroys the marble. With either of them, the
-           // limit rises to three strikes, handled at 1604 and 1616.
+           // limit rises to three strikes, handled below.
            if (Strike == 1 && !RewardAdManager.RewardVideoWatched && !IAPManager.IAP_Purchased )
             {
                 ReSpawnPlayer();
@@ -1705,8 +1705,8 @@ public class SingleTurnManager : MonoBehaviour
 
         }
         // Hitout stops the first knockout-free stop after a scoring shot from counting as a miss.
-        // The block at 1724 then clears Hitout, so only that single stop is excused. This check
-        // has to run before 1724, because 1724 clears PlayerMarbleStopped.
+        // The stop-outside block below then clears Hitout, so only that single stop is excused. This check
+        // has to run before that block, because it clears PlayerMarbleStopped.
         if (PlayerMarbleStopped && TargetMarbleKnockedOut == 0 && !RingBoundary.GetComponent<RingManager>().PlayerInside && !Hitout)
         {
             Miss += 1;
