@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Uses a drag on the touch plane to aim and launch the marble; the aim marker moves toward the
-/// finger as aimfactor shrinks.
+/// marble as aimfactor shrinks.
 /// </summary>
 [RequireComponent(typeof(Rigidbody))]
 [RequireComponent(typeof(Collider))]
