@@ -151,7 +151,7 @@ using UnityEngine;
 
 			GUIUtility.ScreenToGUIPoint (Input.GetTouch(0).position);
 			Vector2 down = new Vector2 (Input.GetTouch (0).position.x,Input.GetTouch (0).position.y);
-			Vector2 clone = (Vector2)Camera.main.WorldToScreenPoint (m_dragzone.dragZone.transform.position);
+			Vector2 clone = Camera.main.WorldToScreenPoint (m_dragzone.dragZone.transform.position);
 
 			Vector2 draggingToClone = clone - down;
 			firstTouch = touchPosition - clone;

@@ -1034,7 +1034,7 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_1.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_1.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                // WORlD TO SCREEN FOR EXPLODED MARBLE
                Vector2 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_1.GetComponent<Transform>().transform.position);  //converts marble position to screen position
                // Maps the marble's screen pixel into a 1080-wide reference canvas. For 720x1280,
@@ -1043,7 +1043,7 @@ public class SingleTurnManager : MonoBehaviour
                // 1080x1920 both factors are about 1, so the point stays where it is. The same
                // formula is repeated for all twenty target marbles, so a change to the reference
                // width has to be made in every copy.
-               GameObject x1 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+               GameObject x1 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x1.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     // The marble is deactivated after its position has been read for the effect
@@ -1087,10 +1087,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_2.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_2.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector2 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_2.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x2 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x2 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x2.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_2.SetActive(false);
@@ -1117,10 +1117,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut3 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_3.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_3.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_3.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x3 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x3 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x3.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_3.SetActive(false);
@@ -1150,10 +1150,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_4.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_4.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_4.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x4 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x4 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x4.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_4.SetActive(false);
@@ -1181,10 +1181,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut5 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_5.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_5.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_5.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x5 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x5 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x5.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_5.SetActive(false);
@@ -1212,10 +1212,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut6 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_6.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_6.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_6.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x6 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x6 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x6.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_6.SetActive(false);
@@ -1242,10 +1242,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_7.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_7.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_7.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x7 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x7 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x7.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_7.SetActive(false);
@@ -1271,10 +1271,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_8.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_8.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_8.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x8 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x8 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x8.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_8.SetActive(false);
@@ -1300,10 +1300,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_9.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_9.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_9.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x9 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x9 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x9.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_9.SetActive(false);
@@ -1331,10 +1331,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_10.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_10.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_10.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x10 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x10 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x10.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_10.SetActive(false);
@@ -1361,10 +1361,10 @@ public class SingleTurnManager : MonoBehaviour
 
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_11.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_11.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_11.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x11 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x11 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x11.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_11.SetActive(false);
@@ -1388,10 +1388,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut12 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_12.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_12.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_12.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x12 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x12 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x12.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_12.SetActive(false);
@@ -1417,10 +1417,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut13 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_13.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_13.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_13.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x13 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x13 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x13.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_13.SetActive(false);
@@ -1444,10 +1444,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut14 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_14.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_14.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_14.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x14 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x14 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x14.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_14.SetActive(false);
@@ -1472,10 +1472,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut15 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_15.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_15.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_15.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x15 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x15 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x15.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_15.SetActive(false);
@@ -1499,10 +1499,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut16 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_16.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_16.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_16.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x16 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x16 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x16.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_16.SetActive(false);
@@ -1526,10 +1526,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut17 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_17.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_17.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_17.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x17 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x17 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x17.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_17.SetActive(false);
@@ -1553,10 +1553,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut18 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_18.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_18.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_18.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x18 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x18 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x18.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_18.SetActive(false);
@@ -1579,10 +1579,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut19 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_19.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_19.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_19.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x19 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x19 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x19.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_19.SetActive(false);
@@ -1605,10 +1605,10 @@ public class SingleTurnManager : MonoBehaviour
                 RingBoundary.GetComponent<RingManager>().TargetMarbleKnockedOut20 = false;
 
 
-                GameObject molToDeconstruct = (GameObject)Instantiate(ParticleEff, TargetMarble_20.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(ParticleEff, TargetMarble_20.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 //WORlD TO SCREEN FOR EXPLODED MARBLE
                 Vector3 viewportPoint = Camera.main.WorldToScreenPoint(TargetMarble_20.GetComponent<Transform>().transform.position);  //converts marble position to screen position
-                GameObject x20 = (GameObject)Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
+                GameObject x20 = Instantiate(PointsAddParent, new Vector2(viewportPoint.x * (1.777f / (screenh / screenw)) / (screenw / 1080), viewportPoint.y * (1.777f / (screenh / screenw)) / (screenw / 1080)), Quaternion.identity); // positions it so it appears in the right place on any resolution
                 x20.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
                     TargetMarble_20.SetActive(false);
@@ -1646,7 +1646,7 @@ public class SingleTurnManager : MonoBehaviour
             }
             if (Strike ==2 && !RewardAdManager.RewardVideoWatched && !IAPManager.IAP_Purchased  )
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 PlayerMarble.SetActive(false);
                 Destroy(molToDeconstruct, 5f);
                 blob = GetComponent<AudioSource>();
@@ -1682,7 +1682,7 @@ public class SingleTurnManager : MonoBehaviour
             // Strike 3 ends the game regardless of the reward or purchase state.
             if (Strike == 3 )
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 PlayerMarble.SetActive(false);
                 Destroy(molToDeconstruct, 5f);
                 blob = GetComponent<AudioSource>();
@@ -1744,7 +1744,7 @@ public class SingleTurnManager : MonoBehaviour
             }
             if (Strike == 2 && !RewardAdManager.RewardVideoWatched && !IAPManager.IAP_Purchased )
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 PlayerMarble.SetActive(false);
                 Destroy(molToDeconstruct, 5f);
                 blob = GetComponent<AudioSource>();
@@ -1771,7 +1771,7 @@ public class SingleTurnManager : MonoBehaviour
 
             if (Strike == 3 )
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
+                GameObject molToDeconstruct = Instantiate(PlayerParticleEff, PlayerMarble.GetComponent<Transform>().transform.position, Quaternion.Euler(-90, 0, 0));
                 PlayerMarble.SetActive(false);
                 Destroy(molToDeconstruct, 5f);
                 blob = GetComponent<AudioSource>();
@@ -1821,7 +1821,7 @@ public class SingleTurnManager : MonoBehaviour
 
             if (TargetMarbleKnockedOut == 2)
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(Double);
+                GameObject molToDeconstruct = Instantiate(Double);
                 Destroy(molToDeconstruct, 1.5f);
                 molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
@@ -1834,7 +1834,7 @@ public class SingleTurnManager : MonoBehaviour
 
             if (TargetMarbleKnockedOut == 3)
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(Triple);
+                GameObject molToDeconstruct = Instantiate(Triple);
                 Destroy(molToDeconstruct, 1.5f);
                 molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
@@ -1844,7 +1844,7 @@ public class SingleTurnManager : MonoBehaviour
 
             if (TargetMarbleKnockedOut == 4)
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(Quadruple);
+                GameObject molToDeconstruct = Instantiate(Quadruple);
                 Destroy(molToDeconstruct, 1.5f);
                 molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
                 MarbleBagIndicator += 3;
@@ -1855,7 +1855,7 @@ public class SingleTurnManager : MonoBehaviour
             // earned. After the fourth, it adds no bag points and plays no fanfare.
             if (TargetMarbleKnockedOut == 5 && FiveoutCounter<4)
             {
-                GameObject molToDeconstruct = (GameObject)Instantiate(Five);
+                GameObject molToDeconstruct = Instantiate(Five);
                 Destroy(molToDeconstruct, 1.5f);
                 molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
                 MarbleBagIndicator += 4;
@@ -1897,7 +1897,7 @@ public class SingleTurnManager : MonoBehaviour
         // marbles, so the threshold is 2N. No round advances after GameOver has been set.
         if (Round == 1 && TotalMarbleKnockedOut == 2 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1911,7 +1911,7 @@ public class SingleTurnManager : MonoBehaviour
 
         if (Round == 2 && TotalMarbleKnockedOut == 4 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1923,7 +1923,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 3 && TotalMarbleKnockedOut == 6 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1935,7 +1935,7 @@ public class SingleTurnManager : MonoBehaviour
 
         if (Round == 4 && TotalMarbleKnockedOut == 8 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1946,7 +1946,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 5 && TotalMarbleKnockedOut == 10 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1956,7 +1956,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 6 && TotalMarbleKnockedOut == 12 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
@@ -1968,7 +1968,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 7 && TotalMarbleKnockedOut == 14 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1980,7 +1980,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 8 && TotalMarbleKnockedOut == 16 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -1992,7 +1992,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 9 && TotalMarbleKnockedOut == 18 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -2004,7 +2004,7 @@ public class SingleTurnManager : MonoBehaviour
         }
         if (Round == 10 && TotalMarbleKnockedOut == 20 && GameOver != true)
         {
-            GameObject molToDeconstruct = (GameObject)Instantiate(NewRound);
+            GameObject molToDeconstruct = Instantiate(NewRound);
             Destroy(molToDeconstruct, 1.5f);
             molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
             RoundEnd = true;
@@ -2088,7 +2088,7 @@ public class SingleTurnManager : MonoBehaviour
 
         FiveoutCounter++;
 
-        GameObject molToDeconstruct = (GameObject)Instantiate(Ach1);
+        GameObject molToDeconstruct = Instantiate(Ach1);
         anim.Play("MarbleBagAnim", 0, 0.0f); 
         StartCoroutine(MarbleCollectionNumber());
 
@@ -2140,7 +2140,7 @@ public class SingleTurnManager : MonoBehaviour
 
         ScoreCounter++;
 
-        GameObject molToDeconstruct = (GameObject)Instantiate(Ach1);
+        GameObject molToDeconstruct = Instantiate(Ach1);
         anim.Play("MarbleBagAnim", 0, 0.0f);
         StartCoroutine(MarbleCollectionNumber());
 
@@ -2209,7 +2209,7 @@ if (ScoreCounter<9){
     {
         AchCounter++;
 
-        GameObject molToDeconstruct = (GameObject)Instantiate(Ach1);
+        GameObject molToDeconstruct = Instantiate(Ach1);
         anim.Play("MarbleBagAnim", 0, 0.0f);
         StartCoroutine(MarbleCollectionNumber());
 
@@ -2772,7 +2772,7 @@ if (ScoreCounter<9){
 
         if (FiveoutCounter<5 || ScoreCounter<9 || AchCounter<89){
 
-        GameObject molToDeconstruct = (GameObject)Instantiate(Touchbag);
+        GameObject molToDeconstruct = Instantiate(Touchbag);
         Destroy(molToDeconstruct, 3f);
         molToDeconstruct.transform.SetParent(GameObject.FindGameObjectWithTag("Canvas").transform, false);
 
