@@ -141,7 +141,7 @@ public class PhotonLobbyCustom : MonoBehaviourPunCallbacks, ILobbyCallbacks
         // Closed or hidden rooms get no button; OnRoomListUpdate keeps none of them in roomListings.
         if (room.IsOpen && room.IsVisible)
         {
-            GameObject tempListing = (GameObject)Instantiate(roomListingPrefab, roomsPanel);
+            GameObject tempListing = Instantiate(roomListingPrefab, roomsPanel);
 
             RoomButton tempButton = tempListing.GetComponent<RoomButton>();
             tempButton.SetRoom(room.Name);
