@@ -824,10 +824,8 @@ public class MultiplayerManager : MonoBehaviour
     public void RpcP1Win()
     {
         m_MessageText.text = "P1 WIN";
-        GameObject p1 = player1;
-        GameObject p2 = player2;
-        p1.GetComponentInChildren<PitchingPlayer>().magBase = 0;
-        p2.GetComponentInChildren<PitchingPlayer>().magBase = 0;
+        player1.GetComponentInChildren<PitchingPlayer>().magBase = 0;
+        player2.GetComponentInChildren<PitchingPlayer>().magBase = 0;
         if (!GameOver)
         {
             if (PhotonNetwork.IsMasterClient) Wins++;
@@ -840,10 +838,8 @@ public class MultiplayerManager : MonoBehaviour
     public void RpcP2Win()
     {
         m_MessageText.text = "P2 WIN";
-        GameObject p1 = player1;
-        GameObject p2 = player2;
-        p1.GetComponentInChildren<PitchingPlayer>().magBase = 0;
-        p2.GetComponentInChildren<PitchingPlayer>().magBase = 0;
+        player1.GetComponentInChildren<PitchingPlayer>().magBase = 0;
+        player2.GetComponentInChildren<PitchingPlayer>().magBase = 0;
         if (!GameOver)
         {
             if (PhotonNetwork.IsMasterClient) Loses++;
