@@ -189,7 +189,7 @@ using Photon.Pun;
 				return;
 
 			Vector2 down = GUIUtility.ScreenToGUIPoint (Input.GetTouch (0).position);
-			Vector2 clone = (Vector2)Camera.main.WorldToScreenPoint (m_dragzone.dragZone.transform.position);
+			Vector2 clone = Camera.main.WorldToScreenPoint (m_dragzone.dragZone.transform.position);
 
 			Vector2 draggingToClone = clone - down;
 			firstTouch = touchPosition - clone;
