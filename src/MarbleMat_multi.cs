@@ -20,7 +20,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 	/// </summary>
 	public void DeHighlight(int t)
 	{
-		// `highlights` is 100 (declared in MarbleMat_multi.10.cs), so this loop clears every
+		// `highlights` is 100 (declared in MarbleMat_multi.Skins95To100.cs), so this loop clears every
 		// skin button.
 		for (int a = 0; a < highlights; a++)
 		{
