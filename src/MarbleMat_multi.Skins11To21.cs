@@ -35,8 +35,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     }
 
 	/// <summary>
-	/// Local pick of skin 12. The order is: restyle our own marble (index 0), clear the previous
-	/// entry's highlight, then tell the other client to call the matching Rpc method.
+	/// Local pick of skin 12. The order is: restyle our own marble (index 0), light this skin's
+	/// highlight alone, then tell the other client to call the matching Rpc method.
 	/// </summary>
 	public void Collect12()
     {
@@ -51,8 +51,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.75f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.75f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // The argument is always one less than the skin number: picking 12 clears 11, and picking
-        // 13 clears 12.
+        // The argument is always one less than the skin number: picking 12 lights slot 11, and
+        // picking 13 lights slot 12.
         DeHighlight(11);
         // The RPC name is a string, so renaming RpcCollect12 without updating this call makes
         // Photon fail to find the method. RpcTarget.Others leaves out this client, which has
@@ -161,7 +161,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 1;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1;
-        // Clears entry 14, following the "skin minus one" rule used by every Collect method.
+        // Lights entry 14 alone, following the "skin minus one" rule used by every Collect method.
         DeHighlight(14);
         PV.RPC("RpcCollect15", RpcTarget.Others);
     }
@@ -379,7 +379,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 1;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1;
-        // Clears entry 20. Any skin added after 21 would follow the same pattern and pass 21 here.
+        // Lights entry 20 alone. Any skin added after 21 would follow the same pattern and pass 21 here.
         DeHighlight(20);
         PV.RPC("RpcCollect21", RpcTarget.Others);
     }

@@ -59,8 +59,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.95f;
-        // Clears the highlight of the previous skin number. Each CollectN passes N-1, so Collect33
-        // clears 32.
+        // Lights only this skin's highlight. Each CollectN passes N-1, so Collect33
+        // lights 32.
         DeHighlight(32);
         // RpcTarget.Others leaves out the sender, so this client does not also restyle its own
         // index-1 marble. The string must match the [PunRPC] method name exactly.
@@ -251,7 +251,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
 
     /// <summary>
-    /// Skin 38 uses the same stats as skin 35 and differs only in the render material.
+    /// Skin 38 uses the stats of skin 35 with the two friction values swapped, and its own material.
     /// </summary>
     public void Collect38()
     {
@@ -420,7 +420,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
     /// <summary>
     /// Skin 42 has the highest bounciness in this file, 0.85, with low linear drag of 0.85. It is
-    /// the last skin here, and DeHighlight(41) clears the one before it.
+    /// the last skin here, and DeHighlight(41) lights its own slot.
     /// </summary>
     public void Collect42()
     {

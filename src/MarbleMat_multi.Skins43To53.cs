@@ -5,7 +5,7 @@ using Photon.Realtime;
 public partial class MarbleMat_multi : MonoBehaviourPun
 {
     /// <summary>
-    /// Each CollectNN applies one skin to element 0 of the "Player" tag search, clears highlight
+    /// Each CollectNN applies one skin to element 0 of the "Player" tag search, lights only highlight
     /// slot NN-1 (here 42), then sends RpcCollectNN so the other players apply the same skin to
     /// element 1 of their own search.
     /// </summary>
@@ -37,8 +37,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.95f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
-        // The slot number runs one below the method number: Collect43 clears 42, and Collect53
-        // clears 52.
+        // The slot number runs one below the method number: Collect43 lights 42, and Collect53
+        // lights 52.
         DeHighlight(42);
         // RpcTarget.Others skips the sender, which is why the local marble is changed directly
         // above. The string must match the [PunRPC] method name exactly, or PUN finds no method to
@@ -280,7 +280,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.75f;
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.95f;
-        // This call runs on the receiving client, so that client's slot 47 highlight is cleared
+        // This call runs on the receiving client, so that client's slot 47 highlight is lit
         // too.
         DeHighlight(47);
     }

@@ -52,8 +52,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
-        // Clears the highlight of skin 53. Each CollectN passes N-1, so the handlers assume the
-        // previous selection was the one numbered just below.
+        // Lights slot 53, this skin's highlight, and turns the others off. Each CollectN passes N-1,
+        // the zero-based slot of its own skin.
         DeHighlight(53);
         // The string must match the [PunRPC] method name exactly. RpcTarget.Others skips this
         // client, which has already applied the values above.
@@ -79,8 +79,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     }
 
     /// <summary>
-    /// Local handler for skin 55. The order is: apply the values locally, clear the highlight of
-    /// 54, then notify the other player.
+    /// Local handler for skin 55. The order is: apply the values locally, light highlight slot
+    /// 54 alone, then notify the other player.
     /// </summary>
     public void Collect55()
     {
@@ -97,7 +97,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 1f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.85f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // Clears the highlight of skin 54, following the N-1 rule.
+        // Lights slot 54, this skin's highlight, following the N-1 rule.
         DeHighlight(54);
         PV.RPC("RpcCollect55", RpcTarget.Others);
     }
@@ -136,7 +136,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.85f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.95f;
-        // Clears the highlight of skin 55.
+        // Lights highlight slot 55 alone.
         DeHighlight(55);
         PV.RPC("RpcCollect56", RpcTarget.Others);
     }
@@ -175,7 +175,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.95f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.95f;
-        // Clears the highlight of skin 56.
+        // Lights highlight slot 56 alone.
         DeHighlight(56);
         PV.RPC("RpcCollect57", RpcTarget.Others);
     }
@@ -213,7 +213,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
-        // Clears the highlight of skin 57.
+        // Lights highlight slot 57 alone.
         DeHighlight(57);
         PV.RPC("RpcCollect58", RpcTarget.Others);
     }
@@ -251,13 +251,13 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         MarbleInner[0].GetComponent<Renderer>().sharedMaterial = Resources.Load("BlackInner", typeof(Material)) as Material;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial = Instantiate(Resources.Load("Bouncing", typeof(PhysicMaterial)) as PhysicMaterial);
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.55f;
-        // This is the only skin where dynamic friction (0.55) is higher than static (0.3).
+        // Dynamic friction (0.55) is higher than static (0.3) here, as in skin 63.
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.3f;
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.75f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // Clears the highlight of skin 58.
+        // Lights highlight slot 58 alone.
         DeHighlight(58);
         PV.RPC("RpcCollect59", RpcTarget.Others);
     }
@@ -299,7 +299,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.75f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // Clears the highlight of skin 59.
+        // Lights highlight slot 59 alone.
         DeHighlight(59);
         PV.RPC("RpcCollect60", RpcTarget.Others);
     }
@@ -338,7 +338,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 1f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
-        // Clears the highlight of skin 60.
+        // Lights highlight slot 60 alone.
         DeHighlight(60);
         PV.RPC("RpcCollect61", RpcTarget.Others);
     }
@@ -376,7 +376,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 1f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // Clears the highlight of skin 61.
+        // Lights highlight slot 61 alone.
         DeHighlight(61);
         PV.RPC("RpcCollect62", RpcTarget.Others);
     }
@@ -400,8 +400,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     }
 
     /// <summary>
-    /// Local handler for skin 63, the last in this range. No handler here clears 63, so its
-    /// highlight is left to whatever handles the next selection.
+    /// Local handler for skin 63, the last in this range. Its highlight, slot 62, stays lit until
+    /// the next selection turns it off.
     /// </summary>
     public void Collect63()
     {
@@ -415,7 +415,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 1f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // Clears the highlight of skin 62.
+        // Lights highlight slot 62 alone.
         DeHighlight(62);
         PV.RPC("RpcCollect63", RpcTarget.Others);
     }

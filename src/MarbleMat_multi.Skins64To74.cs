@@ -37,8 +37,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
 
-        // The highlight index is one below the skin number. Collect64 clears 63, Collect65 clears
-        // 64, and so on up to Collect74, which clears 73.
+        // The highlight index is one below the skin number. Collect64 lights 63, Collect65 lights
+        // 64, and so on up to Collect74, which lights 73.
         DeHighlight(63);
         
     // Sent to Others only, so the sender never runs RpcCollect64 itself and its index-1 marble is

@@ -44,7 +44,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 
     /// <summary>
     /// This is the local entry point for one skin. It applies the look and physics to index 0 of
-    /// the "Player" array, clears the highlight of the previous skin number, and then asks the
+    /// the "Player" array, lights only this skin's highlight, and then asks the
     /// other clients to apply the same skin.
     /// </summary>
     public void Collect75()
@@ -63,8 +63,8 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.85f;
 		Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // The argument is one less than this skin's number, so Collect75 clears 74 and Collect76
-        // clears 75. The pattern holds from 75 through 84.
+        // The argument is one less than this skin's number, so Collect75 lights 74 and Collect76
+        // lights 75. The pattern holds from 75 through 84.
         DeHighlight(74);
         // RpcTarget.Others leaves out the sender, so the local marble is not changed twice. The
         // receivers run RpcCollect75 on this same PhotonView and write to index 1 there.
@@ -204,7 +204,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.dynamicFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.staticFriction = 0.5f;
 		Playertoshoot[0].GetComponent<SphereCollider>().sharedMaterial.bounciness = 0.7f;
-        // A mass of 1 is the heaviest value among these skins; the others range from 0.75 to 0.9.
+        // A mass of 1, shared with skins 81 and 84, is the heaviest here; the others range from 0.75 to 0.9.
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 1f;
 		Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
 		Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
@@ -320,7 +320,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 		Playertoshoot[1].GetComponent<Rigidbody>().drag = 0.8f;
 		Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.8f;
         // Unlike the other Rpc methods, this receiver also calls DeHighlight, using the same
-        // number its sender clears.
+        // number its sender lights.
         DeHighlight(81);
     }
 
@@ -372,7 +372,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
 		Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
 		Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 1f;
         DeHighlight(83);
-        // This is the last skin number in this file. It clears the highlight for 83 and sends
+        // This is the last skin number in this file. It lights highlight 83 and sends
         // RpcCollect84.
         PV.RPC("RpcCollect84", RpcTarget.Others);
     }

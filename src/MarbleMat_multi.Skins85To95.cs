@@ -5,9 +5,9 @@ using UnityEngine.UI;
 public partial class MarbleMat_multi : MonoBehaviourPun
 {
     /// <summary>
-    /// Applies skin 85 to the local ball, clears the highlight for slot 84 and asks the other
+    /// Applies skin 85 to the local ball, lights only the highlight for slot 84 and asks the other
     /// client to apply the same skin to its copy of this ball. The Collect methods in this class
-    /// all follow this pattern: CollectN clears highlight N-1 and calls RpcCollectN.
+    /// all follow this pattern: CollectN lights highlight N-1 and calls RpcCollectN.
     /// </summary>
     public void Collect85()
     {
@@ -39,7 +39,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.8f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 1.0f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.75f;
-        // The highlight index is one below the skin number: skin 85 clears slot 84.
+        // The highlight index is one below the skin number: skin 85 lights slot 84.
         this.DeHighlight(84);
         // RpcTarget.Others excludes the sender, so the local ball has to be updated directly above
         // before this call. The string must match the [PunRPC] method name exactly, or Photon
@@ -72,7 +72,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.75f;
     }
     /// <summary>
-    /// Skin 86 has the same flow as Collect85. It clears slot 85 and uses the "Salamanda" look with
+    /// Skin 86 has the same flow as Collect85. It lights slot 85 and uses the "Salamanda" look with
     /// heavier mass and lower drag.
     /// </summary>
     public void Collect86()
@@ -472,7 +472,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[1].GetComponent<Rigidbody>().angularDrag = 0.7f;
     }
     /// <summary>
-    /// Skin 95 ("Rattle") clears slot 94 and sends RpcCollect95. The receiving client needs a
+    /// Skin 95 ("Rattle") lights slot 94 and sends RpcCollect95. The receiving client needs a
     /// [PunRPC] method with exactly that name, or the call cannot be delivered there.
     /// </summary>
     public void Collect95()

@@ -33,7 +33,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     private int highlights = 100;
 
     /// <summary>
-    /// Local side of a marble pick: styles index 0, clears highlight 95, then tells the other
+    /// Local side of a marble pick: styles index 0, lights only highlight 95, then tells the other
     /// clients to run RpcCollect96 on their index 1.
     /// </summary>
     public void Collect96()
@@ -50,7 +50,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
         Playertoshoot[0].GetComponent<Rigidbody>().mass = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().drag = 0.9f;
         Playertoshoot[0].GetComponent<Rigidbody>().angularDrag = 0.7f;
-        // Each CollectN clears highlight N-1, so Collect96 clears 95 and Collect100 clears 99.
+        // Each CollectN lights highlight N-1, so Collect96 lights 95 and Collect100 lights 99.
         DeHighlight(95);
         // Sent only to the other clients, so the sender styles its own copy here and does not
         // apply it twice.
@@ -175,7 +175,7 @@ public partial class MarbleMat_multi : MonoBehaviourPun
     }
 
     /// <summary>
-    /// Same steps as Collect96 with the "Genesis" look, and clears highlight 99.
+    /// Same steps as Collect96 with the "Genesis" look, and lights highlight 99.
     /// </summary>
     public void Collect100()
     {
