@@ -28,7 +28,7 @@ public class TM_2 : NetworkBehaviour
     /// </summary>
     public override bool OnSerialize(NetworkWriter writer, bool forceAll)
     {
-        return default;
+        return false;
     }
 
     public override void OnDeserialize(NetworkReader reader, bool initialState)

@@ -29,7 +29,7 @@ public class TM_4 : NetworkBehaviour
     /// </summary>
     public override bool OnSerialize(NetworkWriter writer, bool forceAll)
     {
-        return default;
+        return false;
     }
 
     public override void OnDeserialize(NetworkReader reader, bool initialState)
