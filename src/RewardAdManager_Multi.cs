@@ -65,12 +65,12 @@ public class RewardAdManager_Multi : MonoBehaviour, IUnityAdsListener
     {
 
         Loading.gameObject.SetActive(true);
-        StartCoroutine(ShowBannerWhenReady());
+        StartCoroutine(ShowAdWhenReady());
 
     }
 
 
-    IEnumerator ShowBannerWhenReady()
+    IEnumerator ShowAdWhenReady()
     {
         // Polls every 0.5 seconds with no limit; if the placement never becomes ready, this loop
         // runs until the object is destroyed.
